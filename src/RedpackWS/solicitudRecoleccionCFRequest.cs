@@ -1,0 +1,32 @@
+namespace DrariLix.RedpackWS {
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System.ServiceModel;
+
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [MessageContractAttribute(WrapperName="solicitudRecoleccionCF", WrapperNamespace="http://ws.redpack.com", IsWrapped=true)]
+    public partial class solicitudRecoleccionCFRequest {
+        
+        [MessageBodyMemberAttribute(Namespace="http://ws.redpack.com", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string PIN;
+        
+        [MessageBodyMemberAttribute(Namespace="http://ws.redpack.com", Order=1)]
+        public int idUsuario;
+        
+        [MessageBodyMemberAttribute(Namespace="http://ws.redpack.com", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute("guias", IsNullable=true)]
+        public Guia[] guias;
+        
+        public solicitudRecoleccionCFRequest() {
+        }
+        
+        public solicitudRecoleccionCFRequest(string PIN, int idUsuario, Guia[] guias) {
+            this.PIN = PIN;
+            this.idUsuario = idUsuario;
+            this.guias = guias;
+        }
+    }
+}
