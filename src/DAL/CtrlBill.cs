@@ -316,7 +316,7 @@ namespace DrariLix.DAL
 
             MySqlCommand sqlCommand = new MySqlCommand("SELECT B.BillId,B.TaxpayerId,B.ExternalCfdiId,B.BillType,B.DateOfIssue,B.DueDate,B.PaymentDate, B.PaymentForm, " +
                 "B.PaymentMethod, B.CfdiUse, B.TotalAmount, B.Currency, B.IsInDispute, B.Notes, IFNULL(BR.RelatesToBillId, 0) RelatesToBillId, IFNULL(CAB.SubaccountId, 0) SubaccountId " +
-                "FROM Bills B LEFT JOIN Shipmentsofbills SB ON B.BillId = SB.BillId LEFT JOIN BillingRelationships BR ON B.BillId = BR.BillId LEFT JOIN Corporateaccountsofbills CAB ON B.BillId = CAB.BillId WHERE B.BillId = SB.BillId AND B.BillId = @BillId");
+                "FROM Bills B LEFT JOIN Shipmentsofbills SB ON B.BillId = SB.BillId LEFT JOIN BillingRelationships BR ON B.BillId = BR.BillId LEFT JOIN Corporateaccountsofbills CAB ON B.BillId = CAB.BillId WHERE B.BillId = @BillId");
             sqlCommand.Parameters.AddWithValue("@BillId", billId);
             sqlCommand.Connection = CtrlBase.GetConnection();
             try

@@ -28,11 +28,8 @@ namespace DrariLix.DAL
             mySqlCommand.Parameters.AddWithValue("@Folio", factura.Folio);
             mySqlCommand.Parameters.AddWithValue("@DateOfIssue", factura.DateOfIssue);
             mySqlCommand.Parameters.AddWithValue("@ExpirationDate", factura.ExpirationDate);
-            // TotalAmount and PaidAmount are bound as the Payment objects themselves, whereas the
-            // readers fill their Amount property; how the driver turns these objects into column
-            // values is not shown here.
-            mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount);
-            mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount);
+            mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount.Amount);
+            mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@Currency", factura.Currency);
             // PaymentForm is bound as stored on the model, while the readers turn column 8 into a
             // Spanish string through GetSpanishStringOfMethodOfPayment, so the value written and
@@ -84,8 +81,8 @@ namespace DrariLix.DAL
             mySqlCommand.Parameters.AddWithValue("@Folio", factura.Folio);
             mySqlCommand.Parameters.AddWithValue("@DateOfIssue", factura.DateOfIssue);
             mySqlCommand.Parameters.AddWithValue("@ExpirationDate", factura.ExpirationDate);
-            mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount);
-            mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount);
+            mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount.Amount);
+            mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@Currency", factura.Currency);
             mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", factura.Payment.PaymentForm);
             mySqlCommand.Parameters.AddWithValue("@InvoiceType", factura.InvoiceType);

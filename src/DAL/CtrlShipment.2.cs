@@ -10,7 +10,7 @@ namespace DrariLix.DAL
     /// Writes one shipment and all of its dependent rows over a single connection. Either every row
     /// is committed, or the whole transaction is rolled back.
     /// </summary>
-    public class CtrlShipment
+    public partial class CtrlShipment
     {
         /// <summary>
         /// Inserts the sender, recipient, shipment, value-added services, packages, any prepaid

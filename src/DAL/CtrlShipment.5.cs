@@ -106,7 +106,7 @@ namespace DrariLix.DAL
             // shipments 100.00 plus cash prepaid credit 50.00 give one cash row of 150.00.
             MySqlCommand getResumenCorteDeCajaCommand = new MySqlCommand(string.Format("SELECT SUM(TotalAmount) 'TotalAmount', SUM(PaidAmount) 'PaidAmount', MethodOfPayment " +
                 " FROM ( SELECT SUM(E.TotalAmount) 'TotalAmount', SUM(E.PaidAmount) 'PaidAmount', E.MethodOfPayment FROM shipments E INNER JOIN users U ON E.UserName = U.UserName INNER JOIN employees EMP ON U.EmployeeId = EMP.EmployeeId WHERE E.Enabled = true AND E.ShipmentDate >= @StartDate AND E.ShipmentDate < @EndDate AND E.UserName IN ({0}) GROUP BY E.MethodOfPayment " +
-                " UNION " +
+                " UNION ALL " +
                 " SELECT SUM(AC.Amount), SUM(AC.Amount), AC.PaymentForm 'MethodOfPayment' FROM accountstatements AC INNER JOIN users U ON AC.VendorUserName = U.UserName INNER JOIN employees EMP ON U.EmployeeId = EMP.EmployeeId WHERE AC.TransactionType = 'PREPAID CREDIT' AND AC.Date >= @StartDate AND AC.Date < @EndDate AND AC.VendorUserName IN ({0}) GROUP BY AC.PaymentForm ) AS CashClosing GROUP BY MethodOfPayment", paramString));
             getResumenCorteDeCajaCommand.Parameters.AddWithValue("@StartDate", fechaInicio);
             getResumenCorteDeCajaCommand.Parameters.AddWithValue("@EndDate", fechaFin);
@@ -215,9 +215,9 @@ namespace DrariLix.DAL
             MySqlParameter CarrierId = insertDetallePaquetesCommand.Parameters.Add("@CarrierId", MySqlDbType.Int32);
             MySqlParameter TrackingNumber = insertDetallePaquetesCommand.Parameters.Add("@TrackingNumber", MySqlDbType.VarChar);
             MySqlParameter Weight = insertDetallePaquetesCommand.Parameters.Add("@Weight", MySqlDbType.Float);
-            MySqlParameter Length = insertDetallePaquetesCommand.Parameters.Add("@Length", MySqlDbType.Int32);
-            MySqlParameter Height= insertDetallePaquetesCommand.Parameters.Add("@Height", MySqlDbType.Int32);
-            MySqlParameter Width= insertDetallePaquetesCommand.Parameters.Add("@Width", MySqlDbType.Int32);
+            MySqlParameter Length = insertDetallePaquetesCommand.Parameters.Add("@Length", MySqlDbType.Decimal);
+            MySqlParameter Height= insertDetallePaquetesCommand.Parameters.Add("@Height", MySqlDbType.Decimal);
+            MySqlParameter Width= insertDetallePaquetesCommand.Parameters.Add("@Width", MySqlDbType.Decimal);
             MySqlParameter DivisionRule = insertDetallePaquetesCommand.Parameters.Add("@DivisionRule", MySqlDbType.Int32);
             MySqlParameter Content = insertDetallePaquetesCommand.Parameters.Add("@Content", MySqlDbType.VarChar);
             MySqlParameter PurchasePrice = insertDetallePaquetesCommand.Parameters.Add("@PurchasePrice", MySqlDbType.Float);

@@ -471,7 +471,7 @@ namespace DrariLix.DAL
 
             // Each branch adds the only WHERE clause. The query must end with exactly one of them
             // to be filtered.
-            if (tipoDeRastreo == TrackingType.SHIPPMENT_ID)
+            if (tipoDeRastreo == TrackingType.SHIPMENT_ID)
             {
                 query += "WHERE E.Enabled = TRUE AND EDP.ShipmentId = @TerminoDeBusqueda";
             }

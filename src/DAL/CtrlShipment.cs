@@ -6,7 +6,7 @@ using System.Text;
 
 namespace DrariLix.DAL
 {
-    public class CtrlShipment
+    public partial class CtrlShipment
     {
         /// <summary>
         /// Método para obtener los envíos de la cuenta corporativa filtrados por id de sucursal

@@ -1,5 +1,4 @@
 using DrariLix.Models;
-using DrariLix.Utilerias;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
@@ -188,7 +187,7 @@ namespace DrariLix.DAL
                         cuentaclientecorp.MasterAccount.CorporateAccountId = dr.GetInt64(1);
                         cuentaclientecorp.MainContact.Id = dr.GetInt64(2);
                         cuentaclientecorp.UserName = dr.GetString(3);
-                        cuentaclientecorp.Password = dr.GetString(4);
+                        cuentaclientecorp.PasswordMD5 = dr.GetString(4);
                         cuentaclientecorp.Email = dr.GetString(5);
                         cuentaclientecorp.PIN = dr.GetString(6);
                         cuentaclientecorp.IsMainSubaccount = dr.GetBoolean(7);
@@ -224,7 +223,7 @@ namespace DrariLix.DAL
                         subcuentaclientecorp.MasterAccount.CorporateAccountId = dr.GetInt64(1);
                         subcuentaclientecorp.MainContact.Id = dr.GetInt64(2);
                         subcuentaclientecorp.UserName = dr.GetString(3);
-                        subcuentaclientecorp.Password = dr.GetString(4);
+                        subcuentaclientecorp.PasswordMD5 = dr.GetString(4);
                         subcuentaclientecorp.Email = dr.GetString(5);
                         subcuentaclientecorp.PIN = dr.GetString(6);
                         subcuentaclientecorp.IsMainSubaccount = dr.GetBoolean(7);
@@ -261,7 +260,7 @@ namespace DrariLix.DAL
                         sub.MainContact.Id = dr.GetInt64(2);
                         sub.MasterAccount.OfficeId = dr.GetInt32(3);
                         sub.UserName = dr.GetString(4);
-                        sub.Password = dr.GetString(5);
+                        sub.PasswordMD5 = dr.GetString(5);
                         sub.Email = dr.GetString(6);
                         sub.PIN = dr.GetString(7);
                         sub.IsMainSubaccount = dr.GetBoolean(8);
@@ -295,7 +294,7 @@ namespace DrariLix.DAL
                         sub.MainContact.Id = dr.GetInt64(2);
                         sub.MasterAccount.OfficeId = dr.GetInt32(3);
                         sub.UserName = dr.GetString(4);
-                        sub.Password = dr.GetString(5);
+                        sub.PasswordMD5 = dr.GetString(5);
                         sub.Email = dr.GetString(6);
                         sub.PIN = dr.GetString(7);
                         sub.IsMainSubaccount = dr.GetBoolean(8);
@@ -389,7 +388,7 @@ namespace DrariLix.DAL
                         subcuentacorp.MasterAccount.CorporateAccountId = dr.GetInt64(1);
                         subcuentacorp.MainContact.Id = dr.GetInt64(2);
                         subcuentacorp.UserName = dr.GetString(3);
-                        subcuentacorp.Password = dr.GetString(4);
+                        subcuentacorp.PasswordMD5 = dr.GetString(4);
                         subcuentacorp.Email = dr.GetString(5);
                         subcuentacorp.PIN = dr.GetString(6);
                         subcuentacorp.IsMainSubaccount = dr.GetBoolean(7);

@@ -1,5 +1,3 @@
-using DrariLix.Common;
-using DrariLix.Models.Stamps.Service_References.WebService1;
 using System;
 using System.Collections.Generic;
 using System.Linq;

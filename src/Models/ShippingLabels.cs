@@ -1,4 +1,3 @@
-using DrariLix.Models.Stamps.Service_References.WebService1;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static DrariLix.Models.Carrier;

@@ -7,7 +7,8 @@ namespace DrariLix.Models
         {
             ENVIO_AGIL,
             MIDEDOR_GROUP,
-            SOLBETO_GROUP
+            SOLBETO_GROUP,
+            VALBELIX
         }
         
         // Enumeración que representa el idioma del sistema

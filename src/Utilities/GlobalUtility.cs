@@ -895,7 +895,8 @@ namespace DrariLix.Utilities
 
         public List<MimePart> CreateObritorPickupOrderFile(Pickup pickup, Shipment shipment, MemoryStream memoryStream) {
             List<MimePart> lstAttachments = null;
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
+            // EPPlus 4.5.3.3 (LGPL) has no LicenseContext (an EPPlus 5+ API): line kept as a comment.
+            // ExcelPackage.LicenseContext = LicenseContext.Commercial;
 
             // Formato recolección
             string nombreArchivo = "FORMATO_RECOLECCION.xlsx";
@@ -911,7 +912,7 @@ namespace DrariLix.Utilities
                 // Agregar archivo
                 using (var ms = new MemoryStream(fileBytes)) {
                     using (ExcelPackage excelFile = new ExcelPackage(ms)) {
-                        ExcelWorksheet sheet = excelFile.Workbook.Worksheets[0];
+                        ExcelWorksheet sheet = excelFile.Workbook.Worksheets[1]; // EPPlus 4.x: worksheets are 1-based (5+ is 0-based)
 
                         void SetCellValue(string cell, object value) {
                             sheet.Cells[cell].Value = value;

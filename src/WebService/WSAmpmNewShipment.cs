@@ -3,6 +3,7 @@ using DrariLix.Models;
 using DrariLix.Utilities;
 using DrariLix.WebService.Ampm.Request;
 using DrariLix.WebService.Ampm.Response;
+using Dimensiones = DrariLix.WebService.Ampm.Request.Dimensiones;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Xml.Linq;
+using Label = DrariLix.Models.Label;
 
 namespace DrariLix.WebService
 {

@@ -4,6 +4,7 @@ using DrariLix.Utilities;
 using DrariLix.WebService.Dhl.DhlRequest;
 using DrariLix.WebService.Dhl.DhlResponse;
 using DrariLix.WebService.DhlRequest;
+using Pickup = DrariLix.Models.Pickup;
 
 namespace DrariLix.WebService
 {

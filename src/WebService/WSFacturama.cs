@@ -14,6 +14,7 @@ using Facturama.Models.Request.Reports;
 using Facturama.Models.Response.Branches;
 using Facturama.Models;
 using Facturama.Models.Complements;
+using Payment = Facturama.Models.Complements.Payment;
 
 using DrariLix.Utilities;
 

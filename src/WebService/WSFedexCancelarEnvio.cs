@@ -1,6 +1,7 @@
 using System;
 using DrariLix.DeleteWS;
 using DrariLix.Models;
+using Notification = DrariLix.DeleteWS.Notification;
 using DrariLix.Utilities;
 using System.Web.Services.Protocols;
 

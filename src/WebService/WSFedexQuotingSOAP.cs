@@ -8,6 +8,8 @@ using DrariLix.RateServiceWS;
 using DrariLix.Models;
 using DrariLix.Utilities;
 using Address = DrariLix.Models.Address;
+using Money = DrariLix.RateServiceWS.Money;
+using Notification = DrariLix.RateServiceWS.Notification;
 
 namespace DrariLix.WebService
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DrariLix.Models;
-using DrariLix.AuxModels;
 using DrariLix.DAL;
 using DrariLix.Utilities;
 using RedpackRef = DrariLix.RedpackWS;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DrariLix.DAL;
 using DrariLix.Models;
 using DrariLix.RedpackWS;
+using Guia = DrariLix.RedpackWS.Guia;
 
 namespace DrariLix.WebService
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RedpackRef = DrariLix.RedpackWS;
 using DrariLix.Models;
-using DrariLix.AuxModels;
 using DrariLix.Utilities;
 using DrariLix.DAL;
 

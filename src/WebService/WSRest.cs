@@ -105,11 +105,11 @@ namespace DrariLix.WebService
         /// <param name="baseUrl">Url del servicio</param>
         /// <param name="action">Acción del servicio</param>
         /// <param name="requestObjectToSerialize">Objeto que se envía al servicio</param>
-        /// <param name="useAuthorization">Indica si se requiere autorizar la conexión con el servicio</param>
-        /// <param name="authorizationScheme">Esquema de autorización</param>
-        /// <param name="authorizationParameter">Parámetros de la autorización</param>
+        /// <param name="isBasicAuthentication">Indica si se requiere autorizar la conexión con el servicio</param>
+        /// <param name="authenticationScheme">Esquema de autorización</param>
+        /// <param name="accessTokenParameter">Parámetros de la autorización</param>
         /// <returns>Operación y Objeto</returns>
-        public KeyValuePair<OperationResult, T> POST<T, S, E>(string baseUrl, string action, S requestObjectToSerialize, bool useAuthorization, string authorizationScheme, string authorizationParameter, bool readAsStringAsync = true, Dictionary<string, string> customHeaders = null, bool putMethod = false)
+        public KeyValuePair<OperationResult, T> POST<T, S, E>(string baseUrl, string action, S requestObjectToSerialize, bool isBasicAuthentication = false, string authenticationScheme = "", string accessTokenParameter = "", bool show_message = true, Dictionary<string, string> customHeaders = null, bool putMethod = false)
             where T : new()
             where E : new()
         {
@@ -125,9 +125,9 @@ namespace DrariLix.WebService
                 var httpClient = new HttpClient();
                 // 250 seconds, well above HttpClient's 100-second default.
                 httpClient.Timeout = new TimeSpan(0, 0, 250);
-                if (useAuthorization)
+                if (isBasicAuthentication)
                 {
-                    httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(authorizationScheme, authorizationParameter);
+                    httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(authenticationScheme, accessTokenParameter);
                 }
                 httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(CONTENT_TYPE));
                 httpClient.DefaultRequestHeaders.Host = uri.Host;                      
@@ -171,13 +171,13 @@ namespace DrariLix.WebService
 
                 if (operationResult.IsSuccessful)
                 {
-                    if (readAsStringAsync)
+                    if (show_message)
                     {
                         objResult = JsonConvert.DeserializeObject<T>(response.Content.ReadAsStringAsync().Result);
                     }
                     else
                     {
-                        // With readAsStringAsync false the raw bytes go into
+                        // With show_message false the raw bytes go into
                         // operationResult.Object and objResult stays empty.
                         operationResult.Object = response.Content.ReadAsByteArrayAsync().Result;
                     }

@@ -7,9 +7,9 @@ using DrariLix.Models;
 using DrariLix.DAL;
 using DrariLix.Boundaries.Contacts;
 using Facturama.Models.Request;
-using DrariLix.Client;
 using MimeKit;
 using Action = DrariLix.Models.Action;
+using Label = System.Windows.Forms.Label;
 
 namespace DrariLix.Boundaries.EnviosBoundary
 {

@@ -1,6 +1,6 @@
 using DrariLix.Models;
 using DrariLix.WebService.Fedex.Request;
-using DrariLix.WebService.Fedex.Request.FedExCartaPorte;
+using static DrariLix.WebService.Fedex.Request.FedExCartaPorte;
 using DrariLix.WebService.Fedex.Response;
 using Newtonsoft.Json.Linq;
 using System;
