@@ -17,6 +17,11 @@ namespace DrariLix.Boundaries
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.menuEnvios = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuNuevoEnvio = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuListadoDeGuias = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuClientesMostrador = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCuentasCorporativas = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFacturarEnviosCCorp = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -31,9 +36,50 @@ namespace DrariLix.Boundaries
             // 
             // menuEnvios
             // 
+            this.menuEnvios.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuNuevoEnvio,
+            this.menuListadoDeGuias,
+            this.menuClientesMostrador,
+            this.menuCuentasCorporativas,
+            this.menuFacturarEnviosCCorp});
             this.menuEnvios.Name = "menuEnvios";
             this.menuEnvios.Size = new System.Drawing.Size(56, 20);
             this.menuEnvios.Text = "Envíos";
+            // 
+            // menuNuevoEnvio
+            // 
+            this.menuNuevoEnvio.Name = "menuNuevoEnvio";
+            this.menuNuevoEnvio.Size = new System.Drawing.Size(260, 22);
+            this.menuNuevoEnvio.Text = "Nuevo envío";
+            this.menuNuevoEnvio.Click += new System.EventHandler(this.menuNuevoEnvio_Click);
+            // 
+            // menuListadoDeGuias
+            // 
+            this.menuListadoDeGuias.Name = "menuListadoDeGuias";
+            this.menuListadoDeGuias.Size = new System.Drawing.Size(260, 22);
+            this.menuListadoDeGuias.Text = "Listado de Guías";
+            this.menuListadoDeGuias.Click += new System.EventHandler(this.menuListadoDeGuias_Click);
+            // 
+            // menuClientesMostrador
+            // 
+            this.menuClientesMostrador.Name = "menuClientesMostrador";
+            this.menuClientesMostrador.Size = new System.Drawing.Size(260, 22);
+            this.menuClientesMostrador.Text = "Clientes mostrador";
+            this.menuClientesMostrador.Click += new System.EventHandler(this.menuClientesMostrador_Click);
+            // 
+            // menuCuentasCorporativas
+            // 
+            this.menuCuentasCorporativas.Name = "menuCuentasCorporativas";
+            this.menuCuentasCorporativas.Size = new System.Drawing.Size(260, 22);
+            this.menuCuentasCorporativas.Text = "Cuentas corporativas";
+            this.menuCuentasCorporativas.Click += new System.EventHandler(this.menuCuentasCorporativas_Click);
+            // 
+            // menuFacturarEnviosCCorp
+            // 
+            this.menuFacturarEnviosCCorp.Name = "menuFacturarEnviosCCorp";
+            this.menuFacturarEnviosCCorp.Size = new System.Drawing.Size(260, 22);
+            this.menuFacturarEnviosCCorp.Text = "Facturar envíos de cuenta corporativa...";
+            this.menuFacturarEnviosCCorp.Click += new System.EventHandler(this.menuFacturarEnviosCCorp_Click);
             // 
             // FrmMain
             // 
@@ -54,5 +100,10 @@ namespace DrariLix.Boundaries
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem menuEnvios;
+        private System.Windows.Forms.ToolStripMenuItem menuNuevoEnvio;
+        private System.Windows.Forms.ToolStripMenuItem menuListadoDeGuias;
+        private System.Windows.Forms.ToolStripMenuItem menuClientesMostrador;
+        private System.Windows.Forms.ToolStripMenuItem menuCuentasCorporativas;
+        private System.Windows.Forms.ToolStripMenuItem menuFacturarEnviosCCorp;
     }
 }

@@ -1,13 +1,16 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 using System;
+using System.Collections.Generic;
 
 namespace DrariLix.Utilities
 {
     public static class ExtensionUtility
     {
         /// <summary>
-        /// Deep copy through a Json.NET round trip. Lists that a constructor creates are replaced,
-        /// not appended to.
+        /// Deep copy through a Json.NET round trip. Every public property is copied, also on the
+        /// [DataContract] models whose contract carries only a few members. Lists that a
+        /// constructor creates are replaced, not appended to.
         /// </summary>
         public static T CloneJson<T>(this T source)
         {
@@ -16,8 +19,25 @@ namespace DrariLix.Utilities
                 return default(T);
             }
 
-            var settings = new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace };
-            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(source), settings);
+            var settings = new JsonSerializerSettings
+            {
+                ObjectCreationHandling = ObjectCreationHandling.Replace,
+                ContractResolver = AllPublicMembersResolver.Instance
+            };
+            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(source, settings), settings);
+        }
+
+        /// <summary>
+        /// Serializes every public member, ignoring the opt-in of [DataContract].
+        /// </summary>
+        private class AllPublicMembersResolver : DefaultContractResolver
+        {
+            public static readonly AllPublicMembersResolver Instance = new AllPublicMembersResolver();
+
+            protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization)
+            {
+                return base.CreateProperties(type, memberSerialization == MemberSerialization.OptIn ? MemberSerialization.OptOut : memberSerialization);
+            }
         }
 
         /// <summary>

@@ -812,8 +812,8 @@ namespace DrariLix.Utilities
         /// </summary>
         /// <returns>Resultado de la operación, IsSuccessful indica si se envió</returns>
         public OperationResult SendEmail(List<string> lstTo, List<string> lstBcc,
-                                string subject, string body, List<MimePart> attachments,
-                                bool isBodyHtml) {
+                                string subject, string body, List<MimePart> attachments = null,
+                                bool isBodyHtml = false) {
             var oper = new OperationResult();
             if (_ConstSistema.PROJECT_PUBLISH_TYPE == _ConstSistema.ProjectPublishType.MIDEDOR_GROUP) {
                 oper = SendMail("contacto@parcelservices.example", "YOUR_MAIL_PASSWORD",

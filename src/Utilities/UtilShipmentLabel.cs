@@ -6,6 +6,7 @@ using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 
@@ -90,7 +91,7 @@ namespace DrariLix.Utilities
         /// <summary>
         /// Writes the file to the carrier's label folder (invoices, called without a carrier, go to
         /// the invoice folder), replacing a file of the same name, and opens it with its
-        /// associated program.
+        /// associated program. Under Mono on Linux the C:\DrariLix\... folder is a relative name.
         /// </summary>
         public void MostrarEtiqueta(string fileName, byte[] bytes, int carrierId = 0)
         {
@@ -102,7 +103,15 @@ namespace DrariLix.Utilities
 
             string ruta = rutaCarpeta + fileName;
             File.WriteAllBytes(ruta, bytes);
-            Process.Start(ruta);
+            try
+            {
+                Process.Start(ruta);
+            }
+            catch (Win32Exception)
+            {
+                // No program is associated with the file type on this machine; the file stays
+                // written in the folder.
+            }
         }
 
         private byte[] GetBytesDeLaEtiqueta(Label etiqueta)

@@ -370,7 +370,7 @@ namespace DrariLix.WebService
         private byte[] ConvertZplToPdf(byte[] zpl)
         {
             byte[] response = null;
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://api.labelary.com/v1/printers/8dpmm/labels/4x8/");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.Labelary_Url);
             request.Method = "POST";
             request.Accept = "application/pdf"; // omit this line to get PNG images back
             request.ContentType = "application/x-www-form-urlencoded";

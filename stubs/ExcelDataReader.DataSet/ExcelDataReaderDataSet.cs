@@ -79,6 +79,8 @@ namespace ExcelDataReader
                     name = Convert.ToString(header[i]);
                 if (string.IsNullOrEmpty(name) || usedNames.Contains(name))
                     name = "Column" + i;
+                for (int n = 1; usedNames.Contains(name); n++)
+                    name = "Column" + i + "_" + n;
                 usedNames.Add(name);
                 table.Columns.Add(name, typeof(object));
             }

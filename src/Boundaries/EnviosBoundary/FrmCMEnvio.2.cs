@@ -6,7 +6,6 @@ using DrariLix.DAL;
 using DrariLix.Models;
 using NHunspell;
 using System.Data.OleDb;
-using DrariLix.Boundaries.VentasBoundary;
 using DrariLix.Boundaries.Contacts;
 using DrariLix.Utilities;
 using System.ComponentModel;

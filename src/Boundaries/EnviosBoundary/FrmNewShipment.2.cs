@@ -8,7 +8,6 @@ using DrariLix.Boundaries.Reports;
 using DrariLix.Models;
 using DrariLix.Utilities;
 using System.ComponentModel.DataAnnotations;
-using DrariLix.Boundaries.StaticData;
 using DrariLix.Boundaries.AbonosBoundary;
 
 namespace DrariLix.Boundaries.EnviosBoundary

@@ -101,6 +101,7 @@ namespace DrariLix.DeleteWS {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fedex.com/ws/ship/v26")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://fedex.com/ws/ship/v26", IsNullable=false)]
     public partial class DeleteShipmentRequest : object, System.ComponentModel.INotifyPropertyChanged {
         
         private WebAuthenticationDetail webAuthenticationDetailField;
@@ -574,6 +575,7 @@ namespace DrariLix.DeleteWS {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fedex.com/ws/ship/v26")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://fedex.com/ws/ship/v26", IsNullable=false)]
     public partial class ShipmentReply : object, System.ComponentModel.INotifyPropertyChanged {
         
         private NotificationSeverityType highestSeverityField;

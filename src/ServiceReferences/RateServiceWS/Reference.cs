@@ -102,6 +102,7 @@ namespace DrariLix.RateServiceWS {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fedex.com/ws/rate/v28")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://fedex.com/ws/rate/v28", IsNullable=false)]
     public partial class RateRequest : object, System.ComponentModel.INotifyPropertyChanged {
         
         private WebAuthenticationDetail webAuthenticationDetailField;
@@ -1149,6 +1150,7 @@ namespace DrariLix.RateServiceWS {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fedex.com/ws/rate/v28")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://fedex.com/ws/rate/v28", IsNullable=false)]
     public partial class RateReply : object, System.ComponentModel.INotifyPropertyChanged {
         
         private NotificationSeverityType highestSeverityField;

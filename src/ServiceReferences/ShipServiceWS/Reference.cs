@@ -102,6 +102,7 @@ namespace DrariLix.ShipServiceWS {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fedex.com/ws/ship/v26")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://fedex.com/ws/ship/v26", IsNullable=false)]
     public partial class ProcessShipmentRequest : object, System.ComponentModel.INotifyPropertyChanged {
         
         private WebAuthenticationDetail webAuthenticationDetailField;
@@ -2019,6 +2020,7 @@ namespace DrariLix.ShipServiceWS {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fedex.com/ws/ship/v26")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://fedex.com/ws/ship/v26", IsNullable=false)]
     public partial class ProcessShipmentReply : object, System.ComponentModel.INotifyPropertyChanged {
         
         private NotificationSeverityType highestSeverityField;

@@ -77,7 +77,7 @@ namespace DrariLix.WebService.DhlRequest
                 byte[] buffer = Encoding.UTF8.GetBytes(xml);
                 // Sending isUTF16Support=true is the default. Callers pass false for the plain
                 // endpoint.
-                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(urlWithUtf16 ? "https://xmlpi-ea.dhl.com/XMLShippingServlet?isUTF16Support=true" : "https://xmlpi-ea.dhl.com/XMLShippingServlet");
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(urlWithUtf16 ? Properties.Settings.Default.DhlXmlUtf16_Url : Properties.Settings.Default.DhlXml_Url);
                 req.Method = "POST";
                 req.ContentLength = buffer.Length;
                 req.ContentType = "text/xml";

@@ -1,0 +1,7 @@
+namespace StandIns
+{
+    public static partial class RestRoutes
+    {
+        public static void Register() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace StandIns
+{
+    public static partial class SoapRoutes
+    {
+        public static void Register() { }
+    }
+}

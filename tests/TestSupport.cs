@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrariLix.Boundaries;
+using DrariLix.DAL;
+using DrariLix.Models;
+
+namespace DrariLix.Tests
+{
+    // The program as Program.Main joins it: one FrmMain, and the user that the login dialog publishes.
+    public static class App
+    {
+        static FrmMain main;
+
+        public static FrmMain Start(string userName = "admin", string password = "admin123")
+        {
+            if (main == null)
+            {
+                main = new FrmMain();
+                main.Show();
+                main.Hide();
+            }
+            FrmMain.loggedUser = new CtrlUser().AutenticarUsuario(userName, new User { Password = password }.Password);
+            return main;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        public static void Click(object owner, string handler)
+        {
+            Call(owner, handler, null, EventArgs.Empty);
+        }
+    }
+
+    // Answers the message boxes and modal dialogs that a job opens, and keeps their texts.
+    public static class Dialogs
+    {
+        public static List<string> Shown = new List<string>();
+        public static DialogResult Answer = DialogResult.Yes;
+        // called with each modal form other than a message box; it may fill and close it
+        public static Action<Form> OnDialog;
+
+        public static List<string> Run(Action job, DialogResult answer = DialogResult.Yes, Action<Form> onDialog = null)
+        {
+            Shown = new List<string>();
+            Answer = answer;
+            OnDialog = onDialog;
+            var timer = new Timer { Interval = 50 };
+            var seen = new HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
+                    if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        seen.Add(form);
+                        Shown.Add(form.Text + ": " + MessageText(form));
+                        form.DialogResult = Answer;
+                    }
+                    else if (OnDialog != null)
+                    {
+                        seen.Add(form);
+                        OnDialog(form);
+                    }
+                }
+            };
+            timer.Start();
+            try { job(); Application.DoEvents(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return Shown;
+        }
+
+        static string MessageText(Form form)
+        {
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (field.FieldType == typeof(string) && field.Name.Contains("text"))
+                    return (string)field.GetValue(form);
+            return "";
+        }
+    }
+}
