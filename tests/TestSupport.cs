@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DrariLix.Boundaries;
 using DrariLix.DAL;
 using DrariLix.Models;
+using Action = System.Action;
 
 namespace DrariLix.Tests
 {

@@ -299,7 +299,7 @@ namespace DrariLix.Utilities
                     cuenta.ClientSecret = "YOUR_FEDEX_CLIENT_SECRET";
                     cuenta.ClientIdForTracking = "YOUR_FEDEX_TRACKING_CLIENT_ID";
                     cuenta.ClientSecretForTracking = "YOUR_FEDEX_TRACKING_CLIENT_SECRET";
-                    cuenta.Endpoint = "https://apis.fedex.com/";
+                    cuenta.Endpoint = Properties.Settings.Default.FedexRest_Url;
                     
                 } else {
                     cuenta.Accountnumber = "YOUR_FEDEX_TEST_ACCOUNT_NUMBER";
@@ -307,7 +307,7 @@ namespace DrariLix.Utilities
                     cuenta.ClientSecret = "YOUR_FEDEX_TEST_CLIENT_SECRET";
                     cuenta.ClientIdForTracking = "YOUR_FEDEX_TEST_TRACKING_CLIENT_ID";
                     cuenta.ClientSecretForTracking = "YOUR_FEDEX_TEST_TRACKING_CLIENT_SECRET";
-                    cuenta.Endpoint = "https://apis-sandbox.fedex.com/";
+                    cuenta.Endpoint = Properties.Settings.Default.FedexRestTest_Url;
                 }
                 
             } else if(FedExInternalAccountType.ZalneVel250 == tipoDeCuenta) {
@@ -363,7 +363,7 @@ namespace DrariLix.Utilities
                     cuenta.ClientSecret = "YOUR_FEDEX_CLIENT_SECRET";
                     cuenta.ClientIdForTracking = "YOUR_FEDEX_TRACKING_CLIENT_ID";
                     cuenta.ClientSecretForTracking = "YOUR_FEDEX_TRACKING_CLIENT_SECRET";
-                    cuenta.Endpoint = "https://apis.fedex.com/";
+                    cuenta.Endpoint = Properties.Settings.Default.FedexRest_Url;
                     
                 } else {
                     cuenta.Accountnumber = "YOUR_FEDEX_TEST_ACCOUNT_NUMBER";
@@ -371,7 +371,7 @@ namespace DrariLix.Utilities
                     cuenta.ClientSecret = "YOUR_FEDEX_TEST_CLIENT_SECRET";
                     cuenta.ClientIdForTracking = "YOUR_FEDEX_TEST_TRACKING_CLIENT_ID";
                     cuenta.ClientSecretForTracking = "YOUR_FEDEX_TEST_TRACKING_CLIENT_SECRET";
-                    cuenta.Endpoint = "https://apis-sandbox.fedex.com/";
+                    cuenta.Endpoint = Properties.Settings.Default.FedexRestTest_Url;
                 }
             }
 
@@ -877,7 +877,7 @@ namespace DrariLix.Utilities
 
             try {
                 using (var client = new SmtpClient()) {
-                    client.Connect("parcelservices.example", 465, MailKit.Security.SecureSocketOptions.SslOnConnect);
+                    client.Connect(Properties.Settings.Default.Smtp_Host, Properties.Settings.Default.Smtp_Port, (MailKit.Security.SecureSocketOptions)Enum.Parse(typeof(MailKit.Security.SecureSocketOptions), Properties.Settings.Default.Smtp_SecureSocketOptions));
 
                     client.Authenticate(fromAddress, fromPassword);
                     client.Send(message);

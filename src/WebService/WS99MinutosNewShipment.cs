@@ -100,7 +100,7 @@ namespace DrariLix.WebService
                     }
                 };
                 WSRest requestJson = new WSRest();
-                var newShipmentResult = requestJson.POST<_99MinutosNewShipmentResponse, _99MinutosOrderRequest, _99MinutosNewShipmentResponse>("https://delivery.99minutos.com/api/v1/", "autorization/order", _99MinutosOrderRequest, true, "Bearer", "YOUR_99MINUTOS_API_KEY", show_message: true);
+                var newShipmentResult = requestJson.POST<_99MinutosNewShipmentResponse, _99MinutosOrderRequest, _99MinutosNewShipmentResponse>(Properties.Settings.Default.Minutos99_Url, "autorization/order", _99MinutosOrderRequest, true, "Bearer", "YOUR_99MINUTOS_API_KEY", show_message: true);
                 if (newShipmentResult.Key.IsSuccessful)
                 {
                     _99MinutosNewShipmentResponse _99MinutosLabel = newShipmentResult.Value;
@@ -114,7 +114,7 @@ namespace DrariLix.WebService
                         size = "letter",
                         orientation = "vertical"
                     };
-                    var guideResult = requestJson.POST<_99MinutosLabelResponse, _99MinutosLabelRequest, _99ErrorResponse>("https://delivery.99minutos.com/api/v1/", "guide/order", label, true, "Bearer", "YOUR_99MINUTOS_API_KEY", show_message: true);
+                    var guideResult = requestJson.POST<_99MinutosLabelResponse, _99MinutosLabelRequest, _99ErrorResponse>(Properties.Settings.Default.Minutos99_Url, "guide/order", label, true, "Bearer", "YOUR_99MINUTOS_API_KEY", show_message: true);
                     if (guideResult.Key.IsSuccessful)
                     {
                         //Seteando resultados

@@ -46,7 +46,7 @@ namespace DrariLix.WebService
                         }
                     };
                     WSRest requestJson = new WSRest();
-                    var cotizacionResult = requestJson.POST<_99MinutosQuotingResponse, _99MinutosOrderRequest, _99ErrorResponse>("https://delivery.99minutos.com/api/v1/", "shipping/rates", costPackage, true, "Bearer", "YOUR_99MINUTOS_API_KEY", show_message: true);
+                    var cotizacionResult = requestJson.POST<_99MinutosQuotingResponse, _99MinutosOrderRequest, _99ErrorResponse>(Properties.Settings.Default.Minutos99_Url, "shipping/rates", costPackage, true, "Bearer", "YOUR_99MINUTOS_API_KEY", show_message: true);
                     if (cotizacionResult.Key.IsSuccessful)
                     {
                         foreach (var message in cotizacionResult.Value.message)

@@ -116,7 +116,7 @@ namespace DrariLix.WebService
                     }
                 };
                 WSRest requestJson = new WSRest();
-                var newShipmentResult = requestJson.POST<AmpmNewShipmentResponse, AmpmNewShipmentRequest, List<AmpmErrorResponse>>("https://tpak.grupoampm.com/ws/api/", "Documentacion/Documentar", ampmNewShipmentRequest, true, "Basic", "YOUR_AMPM_BASIC_CREDENTIALS", show_message: true);
+                var newShipmentResult = requestJson.POST<AmpmNewShipmentResponse, AmpmNewShipmentRequest, List<AmpmErrorResponse>>(Properties.Settings.Default.Ampm_Url, "Documentacion/Documentar", ampmNewShipmentRequest, true, "Basic", "YOUR_AMPM_BASIC_CREDENTIALS", show_message: true);
                 if (newShipmentResult.Key.IsSuccessful)
                 {
                     AmpmNewShipmentResponse wsAmpmNewShipment = newShipmentResult.Value;
@@ -126,7 +126,7 @@ namespace DrariLix.WebService
                         Guia = wsAmpmNewShipment.guia,
                         TipoImpresion = 5
                     };
-                    var labelResult = requestJson.POST<object, AmpmGetLabelRequest, AmpmErrorResponse>("https://tpak.grupoampm.com/ws/api/", "Documentacion/EtiquetaEnvio", label, true, "Basic", "YOUR_AMPM_BASIC_CREDENTIALS", show_message: false);
+                    var labelResult = requestJson.POST<object, AmpmGetLabelRequest, AmpmErrorResponse>(Properties.Settings.Default.Ampm_Url, "Documentacion/EtiquetaEnvio", label, true, "Basic", "YOUR_AMPM_BASIC_CREDENTIALS", show_message: false);
                     if (labelResult.Key.IsSuccessful)
                     {
                         byte[] resultLabelPDF = ((byte[])labelResult.Key.Object);

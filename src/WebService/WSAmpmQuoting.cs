@@ -65,7 +65,7 @@ namespace DrariLix.WebService
                 Request.Detalle.Add(detalle);
                 //Peticion
                 WSRest myRestClient = new WSRest();
-                var results = myRestClient.POST<List<AmpmQuotingResponse>, AmpmQuotingRequest, AmpmQuotingResponse>("https://tpak.grupoampm.com/ws/api/", "Cotizador/CotizaCliente", Request, true, "Basic", "YOUR_AMPM_BASIC_AUTHORIZATION", true, null, false);
+                var results = myRestClient.POST<List<AmpmQuotingResponse>, AmpmQuotingRequest, AmpmQuotingResponse>(Properties.Settings.Default.Ampm_Url, "Cotizador/CotizaCliente", Request, true, "Basic", "YOUR_AMPM_BASIC_AUTHORIZATION", true, null, false);
 
                 if (results.Key.IsSuccessful)
                 {

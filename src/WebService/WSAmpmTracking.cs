@@ -33,7 +33,7 @@ namespace DrariLix.WebService
                 Referencia = null
             };
 
-            var result = wsRest.POST<List<AmpmTrackingResponse>, List<AmpmTrackingRequest>, List<AmpmTrackingResponse>>("https://tpak.grupoampm.com/ws/api/", "Rastreo", new List<AmpmTrackingRequest>() { ampmTrackingRequest }, true, "Basic", "YOUR_AMPM_BASIC_AUTHORIZATION", true, null, false);
+            var result = wsRest.POST<List<AmpmTrackingResponse>, List<AmpmTrackingRequest>, List<AmpmTrackingResponse>>(Properties.Settings.Default.Ampm_Url, "Rastreo", new List<AmpmTrackingRequest>() { ampmTrackingRequest }, true, "Basic", "YOUR_AMPM_BASIC_AUTHORIZATION", true, null, false);
 
             // A failed call, or a successful one with an empty list, both return null, so callers
             // cannot tell them apart.

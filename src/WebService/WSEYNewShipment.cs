@@ -87,7 +87,7 @@ namespace DrariLix.WebService
             eYCrearEnvioRequest.shipment.insured_value_currency = "MXN";
 
             var result = serv.POST<EYCrearEnvioResult, EYCrearEnvioRequest, EYCrearEnvioResult>(
-                "https://enviaya.com.mx/api/v1/",
+                Properties.Settings.Default.EnviaYa_Url,
                 "shipments",
                 eYCrearEnvioRequest,
                 false,

@@ -23,7 +23,7 @@ namespace DrariLix.WebService
 
             // An unknown action leaves the base URL without a resource path, and the post still
             // goes out.
-            string baseUrl = "https://enviaya.com.mx/api/v1/";
+            string baseUrl = Properties.Settings.Default.EnviaYa_Url;
            
             switch (action)
             {

@@ -67,16 +67,16 @@ namespace DrariLix.WebService
             {
                 // Parcel services pass weight 1, which is converted to int in the request. Both
                 // parcel ids share the same endpoint and differ only in serviceTypeId.
-                label = CreateParcelShipment(shipment, reference, showLabel, 1, "68", "https://labelrest.estafeta.com/v1/wayBills?");
+                label = CreateParcelShipment(shipment, reference, showLabel, 1, "68", Properties.Settings.Default.EstafetaLabel_Url);
             }
             else if (shipment.Packages.First().Service.ServiceId == 10)
             {
-                label = CreateParcelShipment(shipment, reference, showLabel, 1, "70", "https://labelrest.estafeta.com/v1/wayBills?");
+                label = CreateParcelShipment(shipment, reference, showLabel, 1, "70", Properties.Settings.Default.EstafetaLabel_Url);
             }
             else if (shipment.Packages.First().Service.ServiceId == 29)
             {
                 // The LTL flow keeps the weight as a double, 999.99, and uses its own endpoint.
-                label = CreateLTLShipment(shipment, reference, showLabel, 999.99, "L0", "https://labelrest.estafeta.com/v1/LTL/wayBills?");
+                label = CreateLTLShipment(shipment, reference, showLabel, 999.99, "L0", Properties.Settings.Default.EstafetaLabelLTL_Url);
             }
 
             return label;

@@ -53,10 +53,12 @@ namespace DrariLix.WebService
         {
             if (FACTURAMA_USE_PRODUCTION_CREDENTIALS)
             {
+                FacturamaApi.BaseUrlOverride = Properties.Settings.Default.Facturama_Url;
                 return new FacturamaApi("FACTURAMA_PRODUCTION_USER", "FACTURAMA_PASSWORD", false);
             }
             else
             {
+                FacturamaApi.BaseUrlOverride = Properties.Settings.Default.FacturamaSandbox_Url;
                 return new FacturamaApi("FACTURAMA_SANDBOX_USER", "FACTURAMA_PASSWORD", true);
             }
         }
@@ -579,7 +581,7 @@ namespace DrariLix.WebService
             if (FACTURAMA_USE_PRODUCTION_CREDENTIALS)
             {
                 //Producción
-                var jsonPdfResponse = rest.GET<FacturamaGetInvoiceResponse>("https://api.facturama.mx", (urlPdf + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
+                var jsonPdfResponse = rest.GET<FacturamaGetInvoiceResponse>(Properties.Settings.Default.Facturama_Url, (urlPdf + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_PRODUCTION_USER", "FACTURAMA_PASSWORD"))));
 
                 // Only a successful, non-null response is added, so a failed PDF download shifts
@@ -589,7 +591,7 @@ namespace DrariLix.WebService
                     invoices.Add(jsonPdfResponse.Value);
                 }
 
-                var xmlPdfResponse = rest.GET<FacturamaGetInvoiceResponse>("https://api.facturama.mx", (urlXml + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
+                var xmlPdfResponse = rest.GET<FacturamaGetInvoiceResponse>(Properties.Settings.Default.Facturama_Url, (urlXml + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_PRODUCTION_USER", "FACTURAMA_PASSWORD"))));
 
                 if (jsonPdfResponse.Key != null && jsonPdfResponse.Value != null && jsonPdfResponse.Key.IsSuccessful)
@@ -600,7 +602,7 @@ namespace DrariLix.WebService
             else
             {
                 //Sandbox
-                var jsonPdfResponse = rest.GET<FacturamaGetInvoiceResponse>("https://apisandbox.facturama.mx", (urlPdf + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
+                var jsonPdfResponse = rest.GET<FacturamaGetInvoiceResponse>(Properties.Settings.Default.FacturamaSandbox_Url, (urlPdf + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_SANDBOX_USER", "FACTURAMA_PASSWORD"))));
 
                 if (jsonPdfResponse.Key != null && jsonPdfResponse.Value != null && jsonPdfResponse.Key.IsSuccessful)
@@ -608,7 +610,7 @@ namespace DrariLix.WebService
                     invoices.Add(jsonPdfResponse.Value);
                 }
 
-                var xmlPdfResponse = rest.GET<FacturamaGetInvoiceResponse>("https://apisandbox.facturama.mx", (urlXml + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
+                var xmlPdfResponse = rest.GET<FacturamaGetInvoiceResponse>(Properties.Settings.Default.FacturamaSandbox_Url, (urlXml + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_SANDBOX_USER", "FACTURAMA_PASSWORD"))));
 
                 if (jsonPdfResponse.Key != null && jsonPdfResponse.Value != null && jsonPdfResponse.Key.IsSuccessful)

@@ -36,7 +36,7 @@ namespace DrariLix.WebService
 
             /*Se crea peticion para la creación de guía*/
             WSRest service = new WSRest();
-            var response = service.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>("https://cc.paquetexpress.com.mx/RadRestFul/api/rad/loginv1/", "login", loginRequest);
+            var response = service.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>(Properties.Settings.Default.PaquetexpressLogin_Url, "login", loginRequest);
             // The guide request needs the token from this login, so a failed login stops here with
             // a blank label.
             if (!response.Key.IsSuccessful || !response.Value.body.response.success)
@@ -157,13 +157,13 @@ namespace DrariLix.WebService
             request.body.request.data = new List<Data>() { data };
             try
             {
-                var result = service.POST<PaquetexpressNewShipmentRequestResponse, PaquetexpressNewShipmentRequestResponse, PaquetexpressGeneralRequestResponse>("https://cc.paquetexpress.com.mx/RadRestFul/api/rad/v1/", "guia", request);
+                var result = service.POST<PaquetexpressNewShipmentRequestResponse, PaquetexpressNewShipmentRequestResponse, PaquetexpressGeneralRequestResponse>(Properties.Settings.Default.PaquetexpressRad_Url, "guia", request);
                 // On success, response data holds the tracking number used to build the label
                 // download URL.
                 if (result.Key.IsSuccessful && result.Value.body.response.success)
                 {
                     WebClient client = new WebClient();
-                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(client.DownloadData("https://cc.paquetexpress.com.mx:8082/wsReportPaquetexpress/GenCartaPorte?measure=4x6&trackingNoGen=" + result.Value.body.response.data)))
+                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(client.DownloadData(Properties.Settings.Default.PaquetexpressCartaPorte_Url + result.Value.body.response.data)))
                     {
 
                         byte[] file = ms.ToArray();

@@ -22,7 +22,7 @@ namespace DrariLix.WebService
 
                 /*Se crea almacena el respones de login*/
                 WSRest wSRest = new WSRest();
-                var responseLogin = wSRest.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>("https://cc.paquetexpress.com.mx/RadRestFul/api/rad/loginv1/", "login", loginRequest);
+                var responseLogin = wSRest.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>(Properties.Settings.Default.PaquetexpressLogin_Url, "login", loginRequest);
                 if (!responseLogin.Key.IsSuccessful || !responseLogin.Value.body.response.success)
                 {
                     operationResult.Message = "Error de login de Paquetexpress";
@@ -55,7 +55,7 @@ namespace DrariLix.WebService
                 } };
 
                 /*Se hace la petición y se almacena la respuesta.*/
-                var response = wSRest.POST<PaquetexpressPickupShipmentRequestResponse, PaquetexpressPickupShipmentRequestResponse, PaquetexpressPickupShipmentRequestResponse>("https://cc.paquetexpress.com.mx/RadRestFul/api/rad/v1/", "order", requestPaquetexpressPickup);
+                var response = wSRest.POST<PaquetexpressPickupShipmentRequestResponse, PaquetexpressPickupShipmentRequestResponse, PaquetexpressPickupShipmentRequestResponse>(Properties.Settings.Default.PaquetexpressRad_Url, "order", requestPaquetexpressPickup);
                 if (response.Key.IsSuccessful && response.Value.body.response.success)
                 {
                     operationResult.IsSuccessful = true;

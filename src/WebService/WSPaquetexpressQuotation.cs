@@ -68,7 +68,7 @@ namespace DrariLix.WebService
             try
             {
                 WSRest wSRest = new WSRest();
-                var response = wSRest.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>("https://cc.paquetexpress.com.mx/WsQuotePaquetexpress/api/apiQuoter/v2/", "getQuotation", request);
+                var response = wSRest.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>(Properties.Settings.Default.PaquetexpressQuote_Url, "getQuotation", request);
                 if (response.Key.IsSuccessful && response.Value.body.response.success)
                 {
                     foreach (var quote in response.Value.body.response.data.quotations)

@@ -35,7 +35,7 @@ namespace DrariLix.WebService
 
             var response = restBuilder.POST<TresGuerrasQuotingResponse, TresGuerrasModelRequest, TresGuerrasQuotingResponse>
                 (
-                    "https://wsa.tresguerras.com.mx/services/api/CustomerApi/WS_Fenbevel/",
+                    Properties.Settings.Default.TresGuerras_Url,
                         "?action=ApiGuia",
                         requestData,
                         isBasicAuthentication: true,

@@ -24,7 +24,7 @@ namespace DrariLix.WebService.Paquetexpress
 
                 var restHelper = new WSRest();
                 var loginResult = restHelper.POST<PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse, PaquetexpressGeneralRequestResponse>(
-                    "https://cc.paquetexpress.com.mx/RadRestFul/api/rad/loginv1/",
+                    Properties.Settings.Default.PaquetexpressLogin_Url,
                     "login",
                     loginRequestResponse,
                     false,
@@ -51,7 +51,7 @@ namespace DrariLix.WebService.Paquetexpress
                 cancelShipmentRequestResponse.body.request.data = new List<string>() { trackingNumber };
 
                 var cancelResult = restHelper.POST<PaquetexpressCancelShipmentRequestResponse, PaquetexpressCancelShipmentRequestResponse, PaquetexpressCancelShipmentRequestResponse>(
-                    "https://cc.paquetexpress.com.mx/RadRestFul/api/rad/v1/",
+                    Properties.Settings.Default.PaquetexpressRad_Url,
                     "cancelguia",
                     cancelShipmentRequestResponse,
                     false,

@@ -28,7 +28,7 @@ namespace DrariLix.WebService.Paquetexpress
         public PaquetexpressTrackingRequestResponse Track(string trackingNumber)
         {
             var response = wsRest.GET<PaquetexpressTrackingRequestResponse>(
-                "https://cc.paquetexpress.com.mx/ptxws/rest/api/v3/guia/historico/" + trackingNumber + "/@1@2@3@4@5", 
+                Properties.Settings.Default.PaquetexpressTracking_Url + trackingNumber + "/@1@2@3@4@5", 
                 string.Empty, 
                 new Dictionary<string, string>(),
                 false,

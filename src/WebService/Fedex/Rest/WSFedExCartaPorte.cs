@@ -112,7 +112,7 @@ namespace DrariLix.WebService.Fedex.Rest
                 {
                     FedExCartaPorteIndividual  cartaPorte = new FedExCartaPorteIndividual();
                     cartaPorte.customerCartaPorteFDX = listaCustomerCartaPorteFDX.First();
-                    KeyValuePair<OperationResult, FedExCartaPorteResponse> resultado = wsRest.POST<FedExCartaPorteResponse, FedExCartaPorteIndividual, FedExCartaPorteResponse>("https://ws.fedex.com/LAC/ServicesAPI/mx/cartaporte/", "customers", cartaPorte, false, string.Empty, string.Empty, true, null, false);
+                    KeyValuePair<OperationResult, FedExCartaPorteResponse> resultado = wsRest.POST<FedExCartaPorteResponse, FedExCartaPorteIndividual, FedExCartaPorteResponse>(Properties.Settings.Default.FedexCartaPorte_Url, "customers", cartaPorte, false, string.Empty, string.Empty, true, null, false);
                     // Success needs both a successful transport result and a status whose text
                     // contains "200"; a failed call or any other status falls through to the error
                     // branch.
@@ -135,7 +135,7 @@ namespace DrariLix.WebService.Fedex.Rest
                 {
                     FedExCartaPorteMultiple cartaPorte = new FedExCartaPorteMultiple();
                     cartaPorte.customerCartaPorteFDX = listaCustomerCartaPorteFDX;
-                    KeyValuePair<OperationResult, FedExCartaPorteResponse> resultadoBulk = wsRest.POST<FedExCartaPorteResponse, FedExCartaPorteMultiple, FedExCartaPorteResponse>("https://ws.fedex.com/LAC/ServicesAPI/mx/cartaporte/", "customersBulk", cartaPorte, false, string.Empty, string.Empty, true, null, false);
+                    KeyValuePair<OperationResult, FedExCartaPorteResponse> resultadoBulk = wsRest.POST<FedExCartaPorteResponse, FedExCartaPorteMultiple, FedExCartaPorteResponse>(Properties.Settings.Default.FedexCartaPorte_Url, "customersBulk", cartaPorte, false, string.Empty, string.Empty, true, null, false);
                     // Same success rule as the single-package call; the bulk response is judged as
                     // a whole, not per package.
                     if (resultadoBulk.Key.IsSuccessful && resultadoBulk.Value.status.ToString().Contains("200"))
