@@ -63,19 +63,19 @@ namespace StandIns
         /// </summary>
         static string[] Check(JToken shipment, string recipientZip)
         {
-            string from = RestCommon.Str(shipment?["shipper"]?["address"]?["postalCode"]);
-            string fromCountry = RestCommon.Str(shipment?["shipper"]?["address"]?["countryCode"]) ?? "MX";
-            string toCountry = RestCommon.Str(shipment?["recipients"]?[0]?["address"]?["countryCode"] ?? shipment?["recipient"]?["address"]?["countryCode"]) ?? "MX";
+            string from = RestCommon.S(shipment, "shipper", "address", "postalCode");
+            string fromCountry = RestCommon.S(shipment, "shipper", "address", "countryCode") ?? "MX";
+            string toCountry = RestCommon.S(shipment, "recipients", 0, "address", "countryCode") ?? RestCommon.S(shipment, "recipient", "address", "countryCode") ?? "MX";
             if (fromCountry == "MX" && !RestCommon.Served(from))
                 return new[] { "SHIPPER.POSTALSTATE.MISMATCH", "Shipper postal code " + from + " is invalid or not served." };
             if (toCountry == "MX" && !RestCommon.Served(recipientZip))
                 return new[] { "RECIPIENT.POSTALCODE.INVALID", "Recipient postal code " + recipientZip + " is invalid or not served." };
-            var items = shipment?["requestedPackageLineItems"] as JArray;
-            if (items == null || items.Count == 0)
+            var items = RestCommon.List(shipment, "requestedPackageLineItems");
+            if (items.Count == 0)
                 return new[] { "PACKAGE.LINEITEMS.REQUIRED", "At least one requested package line item is required." };
             foreach (JToken item in items)
             {
-                string problem = RestCommon.WeightProblem(RestCommon.Num(item["weight"]?["value"]), LimitKg);
+                string problem = RestCommon.WeightProblem(RestCommon.N(item, "weight", "value"), LimitKg);
                 if (problem != null)
                     return new[] { "PACKAGE.WEIGHT.INVALID", problem };
             }
@@ -84,8 +84,8 @@ namespace StandIns
 
         static decimal BillableOf(JToken item)
         {
-            return RestCommon.Billable(RestCommon.Num(item["weight"]?["value"]), RestCommon.Num(item["dimensions"]?["length"]),
-                RestCommon.Num(item["dimensions"]?["width"]), RestCommon.Num(item["dimensions"]?["height"]));
+            return RestCommon.Billable(RestCommon.N(item, "weight", "value"), RestCommon.N(item, "dimensions", "length"),
+                RestCommon.N(item, "dimensions", "width"), RestCommon.N(item, "dimensions", "height"));
         }
 
         // service type, base, per kg, commit days; domestic in NMP, international in USD
@@ -105,18 +105,18 @@ namespace StandIns
         {
             if (!Authorized(context)) return;
             JToken request = RestCommon.Parse(body);
-            JToken shipment = request?["requestedShipment"];
-            string from = RestCommon.Str(shipment?["shipper"]?["address"]?["postalCode"]);
-            string to = RestCommon.Str(shipment?["recipient"]?["address"]?["postalCode"]);
+            JToken shipment = RestCommon.At(request, "requestedShipment");
+            string from = RestCommon.S(shipment, "shipper", "address", "postalCode");
+            string to = RestCommon.S(shipment, "recipient", "address", "postalCode");
             string[] problem = Check(shipment, to);
             if (problem != null)
             {
                 Error(context, 400, problem[0], problem[1]);
                 return;
             }
-            bool international = (RestCommon.Str(shipment["shipper"]?["address"]?["countryCode"]) ?? "MX") != (RestCommon.Str(shipment["recipient"]?["address"]?["countryCode"]) ?? "MX");
-            decimal billable = shipment["requestedPackageLineItems"].Sum(i => Math.Ceiling(BillableOf(i)));
-            int count = shipment["requestedPackageLineItems"].Count();
+            bool international = (RestCommon.S(shipment, "shipper", "address", "countryCode") ?? "MX") != (RestCommon.S(shipment, "recipient", "address", "countryCode") ?? "MX");
+            decimal billable = RestCommon.List(shipment, "requestedPackageLineItems").Sum(i => Math.Ceiling(BillableOf(i)));
+            int count = RestCommon.List(shipment, "requestedPackageLineItems").Count;
             var surcharges = new List<object>();
             if (RestCommon.ExtendedArea(to)) surcharges.Add(new { type = "OUT_OF_DELIVERY_AREA", description = "Out of delivery area", amount = 150m });
             if (RestCommon.ExtendedArea(from)) surcharges.Add(new { type = "OUT_OF_PICKUP_AREA", description = "Out of pickup area", amount = 150m });
@@ -132,7 +132,7 @@ namespace StandIns
                 {
                     serviceType = (string)s[0],
                     serviceName = (string)s[0],
-                    packagingType = RestCommon.Str(shipment["packagingType"]),
+                    packagingType = RestCommon.S(shipment, "packagingType"),
                     // the account (purchase) rate first, then the list (public) rate
                     ratedShipmentDetails = new object[]
                     {
@@ -149,13 +149,13 @@ namespace StandIns
         {
             if (!Authorized(context)) return;
             JToken request = RestCommon.Parse(body);
-            JToken shipment = request?["requestedShipment"];
-            string from = RestCommon.Str(shipment?["shipper"]?["address"]?["postalCode"]);
-            string to = RestCommon.Str(shipment?["recipients"]?[0]?["address"]?["postalCode"]);
+            JToken shipment = RestCommon.At(request, "requestedShipment");
+            string from = RestCommon.S(shipment, "shipper", "address", "postalCode");
+            string to = RestCommon.S(shipment, "recipients", 0, "address", "postalCode");
             string[] problem = Check(shipment, to);
-            if (problem == null && string.IsNullOrWhiteSpace(RestCommon.Str(shipment["serviceType"])))
+            if (problem == null && string.IsNullOrWhiteSpace(RestCommon.S(shipment, "serviceType")))
                 problem = new[] { "SERVICETYPE.MISSING", "Please provide a valid service type." };
-            string master = RestCommon.Str(shipment?["masterTrackingId"]?["trackingNumber"]);
+            string master = RestCommon.S(shipment, "masterTrackingId", "trackingNumber");
             if (problem == null && master != null)
             {
                 Shipment m = Store.Get(master);
@@ -170,26 +170,26 @@ namespace StandIns
                 return;
             }
 
-            JToken item = shipment["requestedPackageLineItems"][0];
+            JToken item = RestCommon.At(shipment, "requestedPackageLineItems", 0);
             var s = Store.Add(new Shipment
             {
                 Carrier = "FEDEX",
                 TrackingNumber = Store.NewTrackingNumber("7949"),
                 Origin = from,
                 Destination = to,
-                Weight = RestCommon.Num(item["weight"]?["value"]),
-                Length = RestCommon.Num(item["dimensions"]?["length"]),
-                Width = RestCommon.Num(item["dimensions"]?["width"]),
-                Height = RestCommon.Num(item["dimensions"]?["height"])
+                Weight = RestCommon.N(item, "weight", "value"),
+                Length = RestCommon.N(item, "dimensions", "length"),
+                Width = RestCommon.N(item, "dimensions", "width"),
+                Height = RestCommon.N(item, "dimensions", "height")
             });
             if (master != null) lock (masters) masters[s.TrackingNumber] = master;
             string masterNumber = master ?? s.TrackingNumber;
 
-            bool png = RestCommon.Str(shipment["labelSpecification"]?["imageType"]) == "PNG";
-            string service = RestCommon.Str(shipment["serviceType"]);
+            bool png = RestCommon.S(shipment, "labelSpecification", "imageType") == "PNG";
+            string service = RestCommon.S(shipment, "serviceType");
             byte[] label = png ? RestImages.Png(400, 600, s.TrackingNumber) : RestCommon.LabelPdf(s, "SERVICE " + service, "MASTER " + masterNumber);
             decimal charge = Math.Round(RestCommon.Price(95m, 18m, BillableOf(item), from, to) * 0.72m, 2);
-            bool international = (RestCommon.Str(shipment["shipper"]?["address"]?["countryCode"]) ?? "MX") != (RestCommon.Str(shipment["recipients"]?[0]?["address"]?["countryCode"]) ?? "MX");
+            bool international = (RestCommon.S(shipment, "shipper", "address", "countryCode") ?? "MX") != (RestCommon.S(shipment, "recipients", 0, "address", "countryCode") ?? "MX");
             string currency = international ? "USD" : "NMP";
             var alerts = new List<object>();
             if (RestCommon.ExtendedArea(to)) alerts.Add(new { code = "SHIP.RECIPIENT.OUTOFDELIVERYAREA", alertType = "NOTE", message = "El destino está fuera del área regular de entrega." });
@@ -231,7 +231,7 @@ namespace StandIns
         static void Cancel(HttpListenerContext context, string body)
         {
             if (!Authorized(context)) return;
-            string tracking = RestCommon.Str(RestCommon.Parse(body)?["trackingNumber"]);
+            string tracking = RestCommon.S(RestCommon.Parse(body), "trackingNumber");
             Shipment s = Store.Get(tracking);
             if (s == null || s.Carrier != "FEDEX")
             {
@@ -263,26 +263,26 @@ namespace StandIns
         {
             if (!Authorized(context)) return;
             JToken request = RestCommon.Parse(body);
-            JToken address = request?["originDetail"]?["pickupLocation"]?["address"];
-            string zip = RestCommon.Str(address?["postalCode"]);
+            JToken address = RestCommon.At(request, "originDetail", "pickupLocation", "address");
+            string zip = RestCommon.S(address, "postalCode");
             State state = RestCommon.StateOf(zip);
             if (state == null)
             {
                 Error(context, 400, "PICKUP.POSTALCODE.INVALID", "Pickup postal code " + zip + " is invalid or not served.");
                 return;
             }
-            if (RestCommon.Num(request["packageCount"]) <= 0)
+            if (RestCommon.N(request, "packageCount") <= 0)
             {
                 Error(context, 400, "PICKUP.PACKAGECOUNT.INVALID", "Package count must be greater than zero.");
                 return;
             }
-            string weightProblem = RestCommon.WeightProblem(RestCommon.Num(request["totalWeight"]?["value"]), LimitKg * Math.Max(1, RestCommon.Num(request["packageCount"])));
+            string weightProblem = RestCommon.WeightProblem(RestCommon.N(request, "totalWeight", "value"), LimitKg * Math.Max(1, RestCommon.N(request, "packageCount")));
             if (weightProblem != null)
             {
                 Error(context, 400, "PICKUP.WEIGHT.INVALID", weightProblem);
                 return;
             }
-            string ready = RestCommon.Str(request["originDetail"]?["readyDateTimestamp"]);
+            string ready = RestCommon.S(request, "originDetail", "readyDateTimestamp");
             if (ready == null || !DateTime.TryParse(ready.TrimEnd('Z'), RestCommon.Inv, System.Globalization.DateTimeStyles.None, out DateTime readyDate) || readyDate.Date < DateTime.Today)
             {
                 Error(context, 400, "PICKUP.READYDATE.INVALID", "Ready date " + ready + " is invalid or in the past.");
@@ -295,8 +295,8 @@ namespace StandIns
         static void Locations(HttpListenerContext context, string body)
         {
             if (!Authorized(context)) return;
-            JToken address = RestCommon.Parse(body)?["location"]?["address"];
-            string zip = RestCommon.Str(address?["postalCode"]);
+            JToken address = RestCommon.At(RestCommon.Parse(body), "location", "address");
+            string zip = RestCommon.S(address, "postalCode");
             State state = RestCommon.StateOf(zip);
             if (state == null)
             {
@@ -339,7 +339,7 @@ namespace StandIns
         {
             string path = RestCommon.Path(context);
             JToken request = RestCommon.Parse(body);
-            JToken documents = request?["customerCartaPorteFDX"];
+            JToken documents = RestCommon.At(request, "customerCartaPorteFDX");
             var list = documents is JArray array ? array.ToList() : documents != null ? new List<JToken> { documents } : new List<JToken>();
             bool bulk = path.EndsWith("/customersbulk");
             if (!bulk && !path.EndsWith("/customers"))
@@ -352,19 +352,19 @@ namespace StandIns
                 errors.Add("El cuerpo de la solicitud no es válido.");
             foreach (JToken doc in list)
             {
-                string guia = RestCommon.Str(doc["guia"]);
+                string guia = RestCommon.S(doc, "guia");
                 Shipment s = Store.Get(guia);
                 if (s == null || s.Carrier != "FEDEX")
                     errors.Add("La guía " + guia + " no existe.");
-                foreach (JToken ubicacion in doc["ubicaciones"]?["ubicacion"] ?? new JArray())
+                foreach (JToken ubicacion in RestCommon.List(doc, "ubicaciones", "ubicacion"))
                 {
-                    string zip = RestCommon.Str(ubicacion["domicilio"]?["codigoPostal"]);
+                    string zip = RestCommon.S(ubicacion, "domicilio", "codigoPostal");
                     if (!RestCommon.Served(zip))
                         errors.Add("Código postal " + zip + " inválido en la guía " + guia + ".");
                 }
-                foreach (JToken mercancia in doc["mercancias"]?["mercancia"] ?? new JArray())
+                foreach (JToken mercancia in RestCommon.List(doc, "mercancias", "mercancia"))
                 {
-                    if (RestCommon.Num(mercancia["pesoEnKg"]) <= 0)
+                    if (RestCommon.N(mercancia, "pesoEnKg") <= 0)
                         errors.Add("El peso de la mercancía de la guía " + guia + " debe ser mayor a cero.");
                 }
             }

@@ -88,8 +88,8 @@ namespace StandIns
                     new XElement(ns + "OperationalDetail"),
                     new XElement(ns + "Label",
                         new XElement(ns + "Parts",
-                            new XElement(ns + "Image", Base64(imageType == "PNG" ? Gif(tracking) : Pdf.Text("FedEx", "Tracking: " + tracking,
-                                "From " + from + " to " + to, "Weight: " + Num(kg) + " kg", "Package " + Val(item, "SequenceNumber")))))))));
+                            new XElement(ns + "Image", Base64(imageType == "PNG" ? Png(tracking) : Pdf.Text("FedEx", "Tracking: " + tracking,
+                                "From " + from + " to " + to, "Weight: " + Num(kg) + " kg", "Package " + Val(item, "SequenceNumber"))))))));
             }
             bool cod = El(shipment, "SpecialServicesRequested", "CodDetail") != null && El(shipment, "MasterTrackingId") == null;
             DateTime delivery = AddWorkdays(DateTime.Today, 3);

@@ -159,10 +159,12 @@ namespace StandIns
 
         // ---- labels ----
 
-        // A real GIF (two colours, 200x120): a frame and bars drawn from the digits of the text (a mock barcode).
-        public static byte[] Gif(string text)
+        const int ImageWidth = 200, ImageHeight = 120;
+
+        // 200x120 pixels (0 white, 1 black): a frame and bars drawn from the characters of the text (a mock barcode).
+        static byte[] LabelPixels(string text)
         {
-            const int w = 200, h = 120;
+            const int w = ImageWidth, h = ImageHeight;
             var pixels = new byte[w * h];
             string digits = new string((text ?? "").Where(char.IsLetterOrDigit).ToArray());
             int x0 = 10;
@@ -176,6 +178,50 @@ namespace StandIns
                     for (int y = 20; y < 100; y++) pixels[y * w + x] = 1;
                 x0 += bar + 2 + (c % 3);
             }
+            return pixels;
+        }
+
+        // A real PNG (greyscale, 8 bits) of LabelPixels.
+        public static byte[] Png(string text)
+        {
+            const int w = ImageWidth, h = ImageHeight;
+            byte[] pixels = LabelPixels(text);
+            var raw = new MemoryStream();
+            for (int y = 0; y < h; y++)
+            {
+                raw.WriteByte(0);
+                for (int x = 0; x < w; x++) raw.WriteByte(pixels[y * w + x] == 1 ? (byte)0 : (byte)255);
+            }
+            var zipped = new MemoryStream();
+            using (var z = new System.IO.Compression.ZLibStream(zipped, System.IO.Compression.CompressionLevel.Optimal, true)) raw.WriteTo(z);
+            var png = new MemoryStream();
+            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
+            void Chunk(string type, byte[] data)
+            {
+                byte[] len = { (byte)(data.Length >> 24), (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length };
+                byte[] typed = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
+                uint crc = 0xFFFFFFFF;
+                foreach (byte b in typed)
+                {
+                    crc ^= b;
+                    for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+                }
+                crc ^= 0xFFFFFFFF;
+                png.Write(len);
+                png.Write(typed);
+                png.Write(new[] { (byte)(crc >> 24), (byte)(crc >> 16), (byte)(crc >> 8), (byte)crc });
+            }
+            Chunk("IHDR", new byte[] { 0, 0, w >> 8, w & 0xFF, 0, 0, h >> 8, h & 0xFF, 8, 0, 0, 0, 0 });
+            Chunk("IDAT", zipped.ToArray());
+            Chunk("IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        // A real GIF (two colours) of LabelPixels.
+        public static byte[] Gif(string text)
+        {
+            const int w = ImageWidth, h = ImageHeight;
+            byte[] pixels = LabelPixels(text);
             var gif = new List<byte>();
             gif.AddRange(Encoding.ASCII.GetBytes("GIF89a"));
             gif.AddRange(new byte[] { w & 0xFF, w >> 8, h & 0xFF, h >> 8, 0x80, 0, 0 }); // global colour table of 2
