@@ -2,7 +2,7 @@
 # Starts DrariLix on this machine: MariaDB, the database, the stand-ins, then the program under Mono.
 set -e
 cd "$(dirname "$0")"
-export DEBIAN_FRONTEND=noninteractive MONO_IOMAP=all
+export DEBIAN_FRONTEND=noninteractive
 need=""
 for p in mono-complete libgdiplus xvfb xauth mariadb-server; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 [ -n "$need" ] && { apt-get update -qq; apt-get install -y -qq $need >/dev/null; }

@@ -18,6 +18,22 @@ namespace DrariLix.Tests
     // Monterrey 64000 -> Mexico City 06600) gets its labels through the form's button.
     public class GenerarGuiasTests
     {
+        // UtilShipmentLabel writes the label to C:\DrariLix\<carrier>\ and opens it; under Mono
+        // (MONO_IOMAP) that is C:/DrariLix/<carrier>/ below the working directory, so the form runs
+        // in a scratch directory holding those folders.
+        static readonly string LabelsRoot = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "drarilix-guias-labels");
+
+        static void InLabelsFolder(System.Action job)
+        {
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+            foreach (string folder in new[] { "Generico", "FedEx", "Estafeta", "Redpack", "Sendex", "Tufesa", "Ups", "Dhl" })
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(LabelsRoot, "C:", "DrariLix", folder));
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = LabelsRoot;
+            try { job(); }
+            finally { Environment.CurrentDirectory = previous; }
+        }
+
         static long SaveShipment(int carrierId, string recipientZip = null)
         {
             App.Start();
@@ -64,7 +80,8 @@ namespace DrariLix.Tests
             form.Show();
             Assert.Equal(typedNumber != null, App.Field<TextBox>(form, "txtNumeroDeGuia").Visible);
             if (typedNumber != null) App.Field<TextBox>(form, "txtNumeroDeGuia").Text = typedNumber;
-            List<string> shown = Dialogs.Run(() => App.Click(form, "btnGenerarGuias_Click"));
+            List<string> shown = null;
+            InLabelsFolder(() => shown = Dialogs.Run(() => App.Click(form, "btnGenerarGuias_Click")));
             form.Close();
             FrmMain.GetInstancia().Hide();
             return shown;
@@ -101,7 +118,6 @@ namespace DrariLix.Tests
         [Theory]
         [InlineData(3)]   // DHL
         [InlineData(30)]  // DHL EXPRESS
-        [InlineData(10)]  // UPS
         [InlineData(7)]   // Redpack (prepaid numbers)
         [InlineData(4)]   // Estafeta REST
         [InlineData(20)]  // Paquetexpress
@@ -110,6 +126,7 @@ namespace DrariLix.Tests
         [InlineData(25)]  // 99minutos (PROVEEDOR NACIONAL)
         [InlineData(12)]  // Tufesa through EnviaYa
         [InlineData(22)]  // Obritor with its web service
+        [InlineData(10)]  // UPS
         public void WebServiceCarriersStoreTrackingNumbersAndALabel(int carrierId)
         {
             long id = SaveShipment(carrierId);
@@ -141,20 +158,6 @@ namespace DrariLix.Tests
             Assert.Contains("No se han podido generar las guías de DHL.", shown[0]);
             Assert.All(new CtrlShipment().GetDetallePaquetesByIdEnvio(id), p => Assert.Equal("", p.TrackingNumber));
             Assert.Null(new CtrlLabel().GetEtiquetaPrincipalByIdEnvio(id).FileBytes);
-        }
-    }
-}
-namespace DrariLix.Tests
-{
-    public class ZzDebugGuias
-    {
-        [Xunit.Fact]
-        public void SettingsDebug()
-        {
-            System.Console.WriteLine("DEBUG cfg=" + System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            System.Console.WriteLine("DEBUG cs1=" + (System.Configuration.ConfigurationManager.ConnectionStrings["DrariLix.Properties.Settings.ConnectionString"] != null));
-            try { System.Console.WriteLine("DEBUG ups=" + typeof(DrariLix.Models.Label).Assembly.GetType("DrariLix.Properties.Settings").GetProperty("ShipUpsWS_ShipService_Url").GetValue(typeof(DrariLix.Models.Label).Assembly.GetType("DrariLix.Properties.Settings").GetProperty("Default").GetValue(null))); } catch (System.Exception e) { System.Console.WriteLine("DEBUG ex=" + e); }
-            System.Console.WriteLine("DEBUG cs2=" + (System.Configuration.ConfigurationManager.ConnectionStrings["DrariLix.Properties.Settings.ConnectionString"] != null));
         }
     }
 }

@@ -50,11 +50,13 @@ namespace DrariLix.Boundaries
 
         private void menuFacturarEnviosCCorp_Click(object sender, EventArgs e)
         {
-            CorporateAccounts.FrmCMCorporateAccount frm = new CorporateAccounts.FrmCMCorporateAccount(Action.FacturarEnviosCCorp);
-            if (frm.ShowDialog() == DialogResult.OK && frm.ReturnSubaccount != null)
+            using (CorporateAccounts.FrmCMCorporateAccount frm = new CorporateAccounts.FrmCMCorporateAccount(Action.FacturarEnviosCCorp))
             {
-                Subaccount subaccount = frm.ReturnSubaccount;
-                MostrarFormulario(new FrmCMEnvio(Action.FacturarEnviosCCorp, subaccount.SubaccountId, subaccount.MasterAccount.CorporateAccountId));
+                if (frm.ShowDialog() == DialogResult.OK && frm.ReturnSubaccount != null)
+                {
+                    Subaccount subaccount = frm.ReturnSubaccount;
+                    MostrarFormulario(new FrmCMEnvio(Action.FacturarEnviosCCorp, subaccount.SubaccountId, subaccount.MasterAccount.CorporateAccountId));
+                }
             }
         }
     }

@@ -333,8 +333,7 @@ namespace DrariLix.Utilities
                     decimal costoDeAsegurarAutomaticamente = resultadoConjuntoDeRemesas.Guias[indexRemesas].Packages.Sum(p => p.DeclaredValue.Amount);
                     if (costoDeAsegurarAutomaticamente > 0)
                     {
-                        // Example: declared amounts summing to 100 give 38 + 100 / 0.0125 = 8038.
-                        decimal seguroDeEnvio = 38 + (costoDeAsegurarAutomaticamente / 0.0125m);
+                        decimal seguroDeEnvio = 38 + (costoDeAsegurarAutomaticamente * 0.0125m);
                         costoEnvioFedExTemp += seguroDeEnvio;
                     }
                     resultadoConjuntoDeRemesas.CostoTotalEsperado += costoEnvioFedExTemp;

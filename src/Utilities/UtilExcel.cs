@@ -194,7 +194,7 @@ namespace DrariLix.Utilities
                         strValue = strValue.Trim();
 
                         // Eliminar cualquier otro caracter no visible
-                        strValue = new string(strValue.Where(c => !Char.IsWhiteSpace(c)).ToArray());
+                        if (typeof(T) != typeof(DateTime)) strValue = new string(strValue.Where(c => !Char.IsWhiteSpace(c)).ToArray());
                     }
 
                     // Usar el valor procesado

@@ -207,7 +207,7 @@ namespace DrariLix.WebService
                     {
                         responseString = response.Content.ReadAsStringAsync().Result;
                     }
-                    objResultError = JsonConvert.DeserializeObject<E>(responseString);
+                    try { objResultError = JsonConvert.DeserializeObject<E>(responseString); } catch (JsonException) { }
                     // The parsed error body is returned in Object, so callers cast it to E.
                     operationResult.Object = objResultError;
                 }

@@ -29,7 +29,8 @@ namespace StandIns
             try { root = XDocument.Parse(body).Root; }
             catch (Exception ex) { DhlError(context, "Request", "111", "Error in parsing request XML: " + ex.Message); return; }
             string kind = root.Name.LocalName;
-            string site = Val(root, "Request", "ServiceHeader", "SiteID"), password = Val(root, "Request", "ServiceHeader", "Password");
+            XElement header = root.Descendants().FirstOrDefault(e => e.Name.LocalName == "ServiceHeader");
+            string site = Val(header, "SiteID"), password = Val(header, "Password");
             if (string.IsNullOrWhiteSpace(site) || string.IsNullOrWhiteSpace(password))
             {
                 DhlError(context, kind, "100", "Failed authentication: invalid SiteID or Password.");
@@ -185,7 +186,7 @@ namespace StandIns
             if (!Served(zip)) { DhlError(context, "BookPURequest", "PU004", "Pickup is not available in postal code " + zip + "."); return; }
             if (!DateTime.TryParse(Val(root, "Pickup", "PickupDate"), Inv, System.Globalization.DateTimeStyles.None, out DateTime date) || date.Date < DateTime.Today)
             { DhlError(context, "BookPURequest", "PU008", "Pickup date " + Val(root, "Pickup", "PickupDate") + " is not valid."); return; }
-            if (Dec(Val(root, "Pickup", "Weight", "Weight")) <= 0) { DhlError(context, "BookPURequest", "PU010", "Pickup weight is missing."); return; }
+            if (Dec(Val(root, "Pickup", "weight", "Weight")) <= 0) { DhlError(context, "BookPURequest", "PU010", "Pickup weight is missing."); return; }
             DhlReply(context, new XElement(DhlNs + "BookPUResponse", new XAttribute(XNamespace.Xmlns + "res", DhlNs),
                 new XElement("Response", new XElement("ServiceHeader", new XElement("MessageTime", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")))),
                 new XElement("Note", new XElement("ActionNote", "Success")),

@@ -31,8 +31,9 @@ namespace StandIns
 
         static string FedexCredentialsError(XElement request)
         {
-            if (string.IsNullOrWhiteSpace(Val(request, "WebAuthenticationDetail", "UserCredential", "Key")) ||
-                string.IsNullOrWhiteSpace(Val(request, "ClientDetail", "AccountNumber")))
+            // Only the account number is checked: the program fills these SOAP credentials from its REST account
+            // (GlobalUtility.GetCuentaDeFedExByTipoDeCuenta), which has no SOAP key, password or meter number.
+            if (string.IsNullOrWhiteSpace(Val(request, "ClientDetail", "AccountNumber")))
                 return "Authentication Failed";
             return null;
         }

@@ -45,7 +45,7 @@ namespace DrariLix.Boundaries.EnviosBoundary
 {
     public partial class FrmCMEnvio : Form
     {
-        private const int PaquetexpressCarrierId = 7;
+        private const int PaquetexpressCarrierId = _ConstSistema.ID_PROVEEDOR_PAQUETEXPRESS;
 
         #region Event Handlers
         private void cbMostrarCancelados_CheckedChanged(object sender, EventArgs e)
