@@ -10,4 +10,7 @@ bash db/start.sh
 mysql -uroot -e "USE bd_drarilix" 2>/dev/null || bash db/load.sh bd_drarilix
 bash stubs/start.sh
 dotnet build DrariLix.csproj -nologo -v q
-if [ -n "$DISPLAY" ]; then mono bin/Debug/net48/DrariLix.exe; else xvfb-run -a mono bin/Debug/net48/DrariLix.exe; fi
+EXE="$(pwd)/bin/Debug/net48/DrariLix.exe"
+# the program writes its C:\DrariLix\... files into the working directory, ~/drarilix
+mkdir -p ~/drarilix && cd ~/drarilix
+if [ -n "$DISPLAY" ]; then mono "$EXE"; else xvfb-run -a mono "$EXE"; fi

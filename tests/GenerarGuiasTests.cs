@@ -18,22 +18,6 @@ namespace DrariLix.Tests
     // Monterrey 64000 -> Mexico City 06600) gets its labels through the form's button.
     public class GenerarGuiasTests
     {
-        // UtilShipmentLabel writes the label to C:\DrariLix\<carrier>\ and opens it; under Mono
-        // (MONO_IOMAP) that is C:/DrariLix/<carrier>/ below the working directory, so the form runs
-        // in a scratch directory holding those folders.
-        static readonly string LabelsRoot = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "drarilix-guias-labels");
-
-        static void InLabelsFolder(System.Action job)
-        {
-            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
-            foreach (string folder in new[] { "Generico", "FedEx", "Estafeta", "Redpack", "Sendex", "Tufesa", "Ups", "Dhl" })
-                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(LabelsRoot, "C:", "DrariLix", folder));
-            string previous = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = LabelsRoot;
-            try { job(); }
-            finally { Environment.CurrentDirectory = previous; }
-        }
-
         static long SaveShipment(int carrierId, string recipientZip = null)
         {
             App.Start();
@@ -81,7 +65,7 @@ namespace DrariLix.Tests
             Assert.Equal(typedNumber != null, App.Field<TextBox>(form, "txtNumeroDeGuia").Visible);
             if (typedNumber != null) App.Field<TextBox>(form, "txtNumeroDeGuia").Text = typedNumber;
             List<string> shown = null;
-            InLabelsFolder(() => shown = Dialogs.Run(() => App.Click(form, "btnGenerarGuias_Click")));
+            shown = Dialogs.Run(() => App.Click(form, "btnGenerarGuias_Click"));
             form.Close();
             FrmMain.GetInstancia().Hide();
             return shown;
@@ -146,7 +130,11 @@ namespace DrariLix.Tests
             NoMessage(Generate(id, carrierId, createLabelWithWS, guia, showTicket));
             Assert.All(Stored(id, carrierId), p => Assert.Equal(guia, p.TrackingNumber));
             if (showTicket)
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is FrmTicketMostrador);
+            {
+                Form ticket = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmTicketMostrador);
+                Assert.NotNull(ticket);
+                ticket.Close();
+            }
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using DrariLix.DAL;
 using DrariLix.Models;
 using MySql.Data.MySqlClient;
 using Xunit;
+using Action = System.Action;
 using Label = System.Windows.Forms.Label;
 
 namespace DrariLix.Tests
@@ -30,6 +31,23 @@ namespace DrariLix.Tests
             return main.MdiChildren.OfType<FrmNewShipment>().Single(f => !before.Contains(f));
         }
 
+        // Answers a modal window; a failure closes it and is raised after the job, instead of
+        // leaving the window open.
+        static List<string> RunWith(Action job, Action<Form> answer, DialogResult messageAnswer = DialogResult.OK)
+        {
+            Exception failure = null;
+            var messages = Dialogs.Run(() => job(), messageAnswer, d =>
+            {
+                try { answer(d); }
+                catch (Exception e) { failure = failure ?? e; }
+                if (d.Visible && d.Modal) d.DialogResult = DialogResult.Cancel;
+            });
+            if (failure != null) throw new Exception("dialog: " + failure.Message, failure);
+            return messages;
+        }
+
+        static void Step(string text) => System.IO.File.AppendAllText("/tmp/t6steps.log", DateTime.Now.ToString("HH:mm:ss ") + text + "\n");
+
         static T F<T>(Form form, string name) => App.Field<T>(form, name);
         static void Set(Form form, string name, string text) => F<Control>(form, name).Text = text;
         static void Pick(Form form, string combo, string startsWith)
@@ -41,7 +59,7 @@ namespace DrariLix.Tests
         // Picks a contact of the catalogue through the search window (FrmCMContact).
         static void SearchContact(Form form, string button, string name, long contactId)
         {
-            Dialogs.Run(() => App.Click(form, button), onDialog: d =>
+            RunWith(() => App.Click(form, button), d =>
             {
                 Set(d, "txtBuscar", name);
                 App.Click(d, "btnBuscar_Click");
@@ -56,7 +74,7 @@ namespace DrariLix.Tests
         static string NewContact(Form form, string button, string zip, string city, string state, string country)
         {
             string name = "PRUEBA " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-            var messages = Dialogs.Run(() => App.Click(form, button), onDialog: d =>
+            var messages = RunWith(() => App.Click(form, button), d =>
             {
                 Set(d, "txtContactName", name);
                 Set(d, "txtStreetLine1", "CALLE 1");
@@ -174,50 +192,89 @@ namespace DrariLix.Tests
         public void ACounterSaleIsQuotedPaidInCashAndSaved()
         {
             FrmNewShipment form = Open();
+            Step("job1 1");
             SearchContact(form, "btnBuscarRemitente_Click", "JUAN PÉREZ", 1);
+            Step("job1 2");
             string recipient = NewContact(form, "btnNuevoDestinatario_Click", "06600", "CIUDAD DE MÉXICO", "CIUDAD DE MÉXICO", "MÉXICO (MX)");
+            Step("job1 3");
             Assert.Equal("JUAN PÉREZ", F<TextBox>(form, "txtNombreRemitente").Text);
+            Step("job1 4");
             Assert.Equal(recipient, F<TextBox>(form, "txtNombreDestinatario").Text);
+            Step("job1 5");
 
             AddPackage(form, "3", "40", "30", "20");
+            Step("job1 6");
             Assert.Equal("4.8", F<Label>(form, "txtPesoVolumetricoPaquete").Text);
+            Step("job1 7");
             AddPackage(form, "2", "30", "20", "10");
+            Step("job1 8");
             Assert.Equal("1.2", F<Label>(form, "txtPesoVolumetricoPaquete").Text);
+            Step("job1 9");
             Assert.Equal(2, F<DataGridView>(form, "dgvPackages").Rows.Count);
+            Step("job1 10");
 
             Pick(form, "cbServicioAdicional", "9 - ");
+            Step("job1 11");
             Assert.Equal("80", F<TextBox>(form, "txtPrecioUnitarioSA").Text.Split('.')[0]);
+            Step("job1 12");
             App.Click(form, "btnAgregarSA_Click");
+            Step("job1 13");
 
             DataGridView services = Quote(form);
+            Step("job1 14");
             var carriers = services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " | " + r.Cells[1].Value + " | " + r.Cells[3].Value).ToList();
+            Step("job1 15");
             Console.WriteLine("quoted: " + string.Join("; ", carriers));
+            Step("job1 16");
             ChooseService(form, "OBRITOR", "NACIONAL ECONÓMICO");
+            Step("job1 17");
             Assert.Equal("OBRITOR", F<ComboBox>(form, "cbSelectedCarrier").Text);
+            Step("job1 18");
             decimal total = Convert.ToDecimal(F<Label>(form, "txtTotalAPagar").Text);
+            Step("job1 19");
 
             Pick(form, "cbFormaDePago", "EFECTIVO");
+            Step("job1 20");
             Set(form, "txtTotalRecibido", "1000");
+            Step("job1 21");
             Assert.Equal(1000 - total, Convert.ToDecimal(F<Label>(form, "txtCambio").Text));
+            Step("job1 22");
 
             var messages = Save(form, out long id);
+            Step("job1 23");
             Assert.Contains(messages, m => m.Contains("agregado exitosamente"));
+            Step("job1 24");
             Assert.NotEqual(0, id);
+            Step("job1 25");
 
             var ctrl = new CtrlShipment();
+            Step("job1 26");
             Shipment saved = ctrl.GetEnvioByIdEnvio(id);
+            Step("job1 27");
             Assert.Equal("JUAN PÉREZ", saved.Sender.ContactName);
+            Step("job1 28");
             Assert.Equal(recipient, saved.Recipient.ContactName);
+            Step("job1 29");
             Assert.Equal("EFECTIVO", saved.Payment.PaymentForm);
+            Step("job1 30");
             Assert.Equal(total, saved.Payment.TotalAmount.Amount);
+            Step("job1 31");
             Assert.Equal(total, saved.Payment.PaidAmount.Amount);
+            Step("job1 32");
             List<Package> packages = ctrl.GetDetallePaquetesByIdEnvio(id);
+            Step("job1 33");
             Assert.Equal(new[] { 3m, 2m }, packages.Select(p => p.Weight).OrderByDescending(w => w));
+            Step("job1 34");
             Assert.All(packages, p => Assert.Equal(22, p.Service.Carrier.CarrierId));
+            Step("job1 35");
             Assert.All(packages, p => Assert.Equal(10, p.Service.ServiceId));
+            Step("job1 36");
             ValueAddedService vas = Assert.Single(ctrl.GetDetallesServAdicByIdEnvio(id));
+            Step("job1 37");
             Assert.Equal(9, vas.ServiceId);
+            Step("job1 38");
             form.Close();
+            Step("job1 39");
         }
     }
 }

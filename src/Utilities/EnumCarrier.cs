@@ -37,7 +37,7 @@ namespace DrariLix.Utilities
     /// </summary>
     public enum EnumService
     {
-        DHL_EXPRESS_EXPRESS_MULTIPLES_PIEZAS_LOCAL = 60,
+        DHL_EXPRESS_EXPRESS_MULTIPLES_PIEZAS_LOCAL = 13,
         ESTAFETA_ECOMMERCE_DIA_SIGUIENTE = 61
     }
 }

@@ -1,13 +1,13 @@
 using DrariLix.DAL;
 using DrariLix.Models;
 using DrariLix.Utilities;
-using PdfSharp.Drawing;
-using PdfSharp.Fonts;
-using PdfSharp.Pdf;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using Label = DrariLix.Models.Label;
 
 namespace DrariLix.WebService
 {
@@ -66,16 +66,17 @@ namespace DrariLix.WebService
         }
 
         /// <summary>
-        /// Draws the label format (letter-size PDF) with the guide number, sender, recipient and
-        /// packages, saves it as the label file of the guide and shows it when show is true.
+        /// Draws the label format (letter size) with the carrier's name (Flecha Amarilla unless
+        /// another is given), the guide number, sender, recipient and packages, makes it the PDF
+        /// label of the guide and shows it when show is true.
         /// </summary>
-        public Label GenerateLabelFormat(Shipment shipment, string trackingNumber, bool show)
+        public Label GenerateLabelFormat(Shipment shipment, string trackingNumber, bool show, string carrierName = _ConstSistema.STRING_PROVEEDOR_FLECHA_AM)
         {
             Label label = new Label();
             try
             {
-                byte[] pdf = DrawLabelFormat(shipment, trackingNumber);
-                label = utilShipmentLabel.ObtenerEtiquetaDelEnvio(trackingNumber, pdf, true, shipment.ShipmentId, labelOutputFormat);
+                Label image = utilShipmentLabel.ObtenerEtiquetaDelEnvio(trackingNumber, DrawLabelFormat(shipment, trackingNumber, carrierName), true, shipment.ShipmentId, labelOutputFormat);
+                label = utilShipmentLabel.ObtenerEtiquetaCombinada(new List<Label>() { image }, trackingNumber, shipment.ShipmentId, labelOutputFormat);
                 label.IsSuccessful = true;
 
                 if (show)
@@ -90,67 +91,53 @@ namespace DrariLix.WebService
             return label;
         }
 
-        private byte[] DrawLabelFormat(Shipment shipment, string trackingNumber)
+        /// <summary>
+        /// Draws the label as a letter-size image (100 dpi); UtilShipmentLabel turns it into the
+        /// PDF page.
+        /// </summary>
+        private byte[] DrawLabelFormat(Shipment shipment, string trackingNumber, string carrierName)
         {
-            // PDFsharp (Core build) needs a font source; under Windows it may use the system fonts.
-            if (GlobalFontSettings.FontResolver == null && !GlobalFontSettings.UseWindowsFontsUnderWindows)
-                GlobalFontSettings.UseWindowsFontsUnderWindows = true;
-
-            PdfDocument document = new PdfDocument();
-            PdfPage page = document.AddPage();
-            page.Size = PdfSharp.PageSize.Letter;
-
-            XFont titleFont = new XFont("Arial", 20, XFontStyleEx.Bold);
-            XFont headerFont = new XFont("Arial", 12, XFontStyleEx.Bold);
-            XFont textFont = new XFont("Arial", 10, XFontStyleEx.Regular);
-            XFont guideFont = new XFont("Arial", 26, XFontStyleEx.Bold);
-
-            using (XGraphics gfx = XGraphics.FromPdfPage(page))
+            List<string> lines = new List<string>();
+            lines.Add("REMITENTE");
+            lines.AddRange(GetContactLines(shipment.Sender));
+            lines.Add(string.Empty);
+            lines.Add("DESTINATARIO");
+            lines.AddRange(GetContactLines(shipment.Recipient));
+            lines.Add(string.Empty);
+            lines.Add(string.Format("PAQUETES: {0}   TICKET: {1}   FECHA: {2:dd/MM/yyyy}", shipment.Packages.Count, shipment.ShipmentId, shipment.ShipmentDate));
+            for (int i = 0; i < shipment.Packages.Count; i++)
             {
-                double x = 40;
-                double y = 50;
-                double width = page.Width.Point - 2 * x;
-
-                gfx.DrawString(_ConstSistema.STRING_PROVEEDOR_FLECHA_AM, titleFont, XBrushes.Black, new XRect(x, y, width, 24), XStringFormats.TopLeft);
-                gfx.DrawString("Fecha: " + shipment.ShipmentDate.ToString("dd/MM/yyyy"), textFont, XBrushes.Black, new XRect(x, y + 6, width, 14), XStringFormats.TopRight);
-                y += 40;
-
-                gfx.DrawRectangle(XPens.Black, x, y, width, 50);
-                gfx.DrawString("GUÍA: " + trackingNumber, guideFont, XBrushes.Black, new XRect(x, y, width, 50), XStringFormats.Center);
-                y += 70;
-
-                y = DrawContact(gfx, "REMITENTE", shipment.Sender, x, y, width, headerFont, textFont);
-                y += 15;
-                y = DrawContact(gfx, "DESTINATARIO", shipment.Recipient, x, y, width, headerFont, textFont);
-                y += 15;
-
-                gfx.DrawString("PAQUETES: " + shipment.Packages.Count, headerFont, XBrushes.Black, x, y);
-                y += 18;
-                for (int i = 0; i < shipment.Packages.Count; i++)
-                {
-                    Package package = shipment.Packages[i];
-                    string line = string.Format("{0}. {1} kg  {2} x {3} x {4} cm  Contenido: {5}  Referencia: {6}",
-                        i + 1, package.Weight, package.Length, package.Width, package.Height, package.Content, package.Reference);
-                    gfx.DrawString(line, textFont, XBrushes.Black, x, y);
-                    y += 14;
-                }
+                Package p = shipment.Packages[i];
+                lines.Add(string.Format("{0}. {1} kg  {2} x {3} x {4} cm  {5}  {6}", i + 1, p.Weight, p.Length, p.Width, p.Height, p.Content, p.Reference));
             }
 
+            using (Bitmap bitmap = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Font titleFont = new Font("Arial", 26, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (Font guideFont = new Font("Arial", 34, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (Font textFont = new Font("Arial", 16, FontStyle.Regular, GraphicsUnit.Pixel))
             using (MemoryStream stream = new MemoryStream())
             {
-                document.Save(stream, false);
+                g.Clear(Color.White);
+                g.DrawString(carrierName, titleFont, Brushes.Black, 40, 40);
+                g.DrawRectangle(Pens.Black, 40, 90, 770, 70);
+                g.DrawString("GUÍA: " + trackingNumber, guideFont, Brushes.Black, 60, 105);
+                float y = 190;
+                foreach (string line in lines)
+                {
+                    g.DrawString(line, textFont, Brushes.Black, 40, y);
+                    y += 22;
+                }
+                bitmap.Save(stream, ImageFormat.Png);
                 return stream.ToArray();
             }
         }
 
-        private double DrawContact(XGraphics gfx, string title, Contact contact, double x, double y, double width, XFont headerFont, XFont textFont)
+        private static IEnumerable<string> GetContactLines(Contact contact)
         {
-            gfx.DrawString(title, headerFont, XBrushes.Black, x, y);
-            y += 18;
             if (contact == null)
-                return y;
-
-            string[] lines =
+                return new string[0];
+            return new string[]
             {
                 contact.ContactName,
                 contact.Company,
@@ -158,13 +145,7 @@ namespace DrariLix.WebService
                 contact.StreetLine2,
                 string.Format("C.P. {0}  {1}, {2}, {3}", contact.ZipCode, contact.City, contact.State, contact.Country),
                 string.Format("Tel. {0} {1}", contact.Phone1, contact.Ext1)
-            };
-            foreach (string line in lines.Where(l => !string.IsNullOrWhiteSpace(l)))
-            {
-                gfx.DrawString(line, textFont, XBrushes.Black, x, y);
-                y += 14;
-            }
-            return y;
+            }.Where(l => !string.IsNullOrWhiteSpace(l));
         }
     }
 }

@@ -268,8 +268,9 @@ namespace DrariLix.Boundaries.EnviosBoundary
         /// </summary>
         private Label GenerarGuiaCapturada(string numeroDeGuia)
         {
-            Label imagen = utilShipmentLabel.ObtenerEtiquetaDelEnvio(numeroDeGuia, DibujarEtiqueta(numeroDeGuia), true, shipment.ShipmentId, FORMATO_DE_ETIQUETA);
-            Label label = utilShipmentLabel.ObtenerEtiquetaCombinada(new List<Label>() { imagen }, numeroDeGuia, shipment.ShipmentId, FORMATO_DE_ETIQUETA);
+            Label label = new WSFlechaAmarillaNewShipment().GenerateLabelFormat(shipment, numeroDeGuia, false, carrierName);
+            if (!label.IsSuccessful)
+                return label;
             label.IsMainMergedFile = true;
 
             foreach (Package package in shipment.Packages)
@@ -287,61 +288,6 @@ namespace DrariLix.Boundaries.EnviosBoundary
             utilShipmentLabel.MostrarEtiqueta(label.FileName, label.FileBytes, carrierId);
             label.IsSuccessful = true;
             return label;
-        }
-
-        /// <summary>
-        /// Draws the label as a letter-size image (100 dpi); UtilShipmentLabel turns it into the
-        /// PDF page.
-        /// </summary>
-        private byte[] DibujarEtiqueta(string numeroDeGuia)
-        {
-            List<string> lineas = new List<string>();
-            lineas.Add("REMITENTE");
-            lineas.AddRange(GetLineasDelContacto(shipment.Sender));
-            lineas.Add(string.Empty);
-            lineas.Add("DESTINATARIO");
-            lineas.AddRange(GetLineasDelContacto(shipment.Recipient));
-            lineas.Add(string.Empty);
-            lineas.Add(string.Format("PAQUETES: {0}   TICKET: {1}   FECHA: {2:dd/MM/yyyy}", shipment.Packages.Count, shipment.ShipmentId, shipment.ShipmentDate));
-            for (int i = 0; i < shipment.Packages.Count; i++)
-            {
-                Package p = shipment.Packages[i];
-                lineas.Add(string.Format("{0}. {1} kg  {2} x {3} x {4} cm  {5}  {6}", i + 1, p.Weight, p.Length, p.Width, p.Height, p.Content, p.Reference));
-            }
-
-            using (Bitmap bitmap = new Bitmap(850, 1100))
-            using (Graphics g = Graphics.FromImage(bitmap))
-            using (Font titulo = new Font("Arial", 26, FontStyle.Bold, GraphicsUnit.Pixel))
-            using (Font guia = new Font("Arial", 34, FontStyle.Bold, GraphicsUnit.Pixel))
-            using (Font texto = new Font("Arial", 16, FontStyle.Regular, GraphicsUnit.Pixel))
-            using (MemoryStream stream = new MemoryStream())
-            {
-                g.Clear(Color.White);
-                g.DrawString(carrierName, titulo, Brushes.Black, 40, 40);
-                g.DrawRectangle(Pens.Black, 40, 90, 770, 70);
-                g.DrawString("GUÍA: " + numeroDeGuia, guia, Brushes.Black, 60, 105);
-                float y = 190;
-                foreach (string linea in lineas)
-                {
-                    g.DrawString(linea, texto, Brushes.Black, 40, y);
-                    y += 22;
-                }
-                bitmap.Save(stream, ImageFormat.Png);
-                return stream.ToArray();
-            }
-        }
-
-        private static IEnumerable<string> GetLineasDelContacto(Contact contacto)
-        {
-            return new string[]
-            {
-                contacto.ContactName,
-                contacto.Company,
-                contacto.StreetLine1,
-                contacto.StreetLine2,
-                string.Format("C.P. {0}  {1}, {2}, {3}", contacto.ZipCode, contacto.City, contacto.State, contacto.Country),
-                string.Format("Tel. {0} {1}", contacto.Phone1, contacto.Ext1)
-            }.Where(l => !string.IsNullOrWhiteSpace(l));
         }
     }
 }
