@@ -29,6 +29,13 @@ namespace DrariLix.Tests
     {
         static readonly CtrlShipment Ctrl = new CtrlShipment();
 
+        static CarrierJobsTests()
+        {
+            // Mono allows 2 connections per host and some clients leave responses open; the
+            // stand-ins are all on 127.0.0.1:8099
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+        }
+
         // UtilShipmentLabel and the form write labels to C:\DrariLix\<carrier>\ and open them; the
         // jobs run in a scratch directory that holds those folders.
         static readonly string LabelsRoot = Path.Combine(Path.GetTempPath(), "drarilix-carrierjobs-labels");
@@ -171,8 +178,6 @@ namespace DrariLix.Tests
         // Opens the waybill list from FrmMain's menu, searches today's shipments and keeps the tag's.
         static FrmCMEnvio Open(string tag)
         {
-            // Mono allows 2 connections per host; the stand-ins are all on 127.0.0.1:8099
-            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
             FrmMain main = App.Start();
             main.Show();
             App.Click(main, "menuListadoDeGuias_Click");
@@ -421,10 +426,11 @@ namespace DrariLix.Tests
 
         // ---------- 5. shipments in bulk from a spreadsheet ----------
 
-        // Columns B..AQ of UtilExcel.GetShipmentsFromXls (column A unused, row 1 headers).
+        // Columns A..AP as UtilExcel.GetShipmentsFromXls reads them (1-based column numbers of
+        // ColsDGVGetShipmentFromXls); row 1 holds headers and is skipped.
         static readonly string[] BulkColumns =
         {
-            "", "SubaccountId", "SenderContactName", "SenderCompany", "SenderStreetLine1", "SenderStreetLine2", "SenderZipCode", "SenderCity", "SenderCounty", "SenderState", "SenderCountry",
+            "SubaccountId", "SenderContactName", "SenderCompany", "SenderStreetLine1", "SenderStreetLine2", "SenderZipCode", "SenderCity", "SenderCounty", "SenderState", "SenderCountry",
             "SenderPhone1", "SenderExt1", "SenderEmail", "RecipientContactName", "RecipientCompany", "RecipientStreetLine1", "RecipientStreetLine2", "RecipientZipCode", "RecipientCity",
             "RecipientCounty", "RecipientState", "RecipientCountry", "RecipientPhone1", "RecipientExt1", "RecipientEmail", "ServiceId", "CarrierId", "TrackingNumber", "Qty", "Weight",
             "Length", "Height", "Width", "DeclaredValueAmount", "DeclaredValueCurrency", "Content", "Reference", "ShipmentDate", "UserName", "MethodOfPayment", "HasInvoiceIssued", "Enabled"
@@ -434,7 +440,7 @@ namespace DrariLix.Tests
         {
             return new object[]
             {
-                "", -1, sender, "REMITENTE SA", "AV CONSTITUCION 100", "CENTRO", "64000", "MONTERREY", "MONTERREY", "NUEVO LEON", "MÉXICO",
+                -1, sender, "REMITENTE SA", "AV CONSTITUCION 100", "CENTRO", "64000", "MONTERREY", "MONTERREY", "NUEVO LEON", "MÉXICO",
                 "8180000000", "", "remitente@correo.example", "DESTINATARIO " + sender, "DESTINO SA", "AV REFORMA 1", "JUAREZ", recipientZip, "CIUDAD DE MEXICO",
                 "CUAUHTEMOC", "CIUDAD DE MEXICO", "MÉXICO", "5550000000", "", "destino@correo.example", 10, _ConstSistema.ID_PROVEEDOR_PAQUETEXPRESS, "", qty, 3,
                 30, 15, 20, 0, "MXN", "ROPA", "PEDIDO " + qty, DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"), "admin", "EFECTIVO", "0", "1"
@@ -463,7 +469,7 @@ namespace DrariLix.Tests
                 App.Field<ComboBox>(form, "cbFiltro").Text = "Nombre del Remitente";
                 List<int> progress = new List<int>();
                 List<string> shown = RunJobWithFile(form, path, progress);
-                Assert.Contains("Se crearon 2 de 3 envío(s).", Joined(shown));
+                Assert.True(Joined(shown).Contains("Se crearon 2 de 3 envío(s)."), Joined(shown));
                 Assert.Contains(tag + " C", Joined(shown));
                 Assert.Equal(100, progress.Last());
 

@@ -36,12 +36,14 @@ namespace DrariLix.Tests
         static List<string> RunWith(Action job, Action<Form> answer, DialogResult messageAnswer = DialogResult.OK)
         {
             Exception failure = null;
-            var messages = Dialogs.Run(() => job(), messageAnswer, d =>
+            // The answer runs as a posted message, not inside the timer tick, so that the message
+            // boxes it opens are answered too.
+            var messages = Dialogs.Run(() => job(), messageAnswer, d => d.BeginInvoke(new Action(() =>
             {
                 try { answer(d); }
                 catch (Exception e) { failure = failure ?? e; }
-                if (d.Visible && d.Modal) d.DialogResult = DialogResult.Cancel;
-            });
+                if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
+            })));
             if (failure != null) throw new Exception("dialog: " + failure.Message, failure);
             return messages;
         }
@@ -81,6 +83,7 @@ namespace DrariLix.Tests
                 Set(d, "txtStreetLine2", "CENTRO");
                 Set(d, "txtZipCode", zip);
                 Set(d, "txtCity", city);
+                Set(d, "txtCounty", city);
                 Set(d, "txtState", state);
                 Set(d, "cbCountry", country);
                 Set(d, "txtPhone1", "5511112222");
@@ -184,6 +187,19 @@ namespace DrariLix.Tests
             AddPackage(form, "2", "30", "20", "10");
             Set(form, "txtObservaciones", notes);
             return form;
+        }
+
+        [Fact]
+        public void Diag()
+        {
+            FrmNewShipment form = NationalSale("diag");
+            Console.WriteLine("ctx: " + System.Threading.SynchronizationContext.Current);
+            Shipment shipment = (Shipment)App.Call(form, "GetShipment", false);
+            var cot = new DrariLix.Utilities.Cotizador();
+            var one = cot.GetQuotationsOfCarriers(shipment, new List<Carrier> { new Carrier { CarrierId = 22, CarrierName = "OBRITOR" } });
+            Console.WriteLine("obritor: " + one.Count + " " + string.Join(";", one.Select(q => q.QuotedService.ServiceName + "=" + q.QuotedService.PublicPrice)));
+            var all = cot.GetQuotationsOfAllCarriers(shipment, new Progress<int>(p => { })).Result;
+            Console.WriteLine("all: " + all.Count + " " + string.Join(";", all.Select(q => q.QuotedService.Carrier.CarrierName + "/" + q.QuotedService.ServiceName + "=" + q.QuotedService.PublicPrice)));
         }
 
         // ---------- jobs ----------

@@ -1,7 +1,7 @@
 namespace DrariLix.Properties
 {
     // Addresses of the REST/JSON services (FedEx REST, Paquetexpress, 99minutos, AMPM, Tres Guerras,
-    // EnviaYa, Estafeta REST labels, Facturama) and the SMTP server of SendEmail (helper rest). Each
+    // EnviaYa, Estafeta REST labels, Facturama) and the SMTP server of SendEmail. Each
     // default is the address the client code names.
     internal sealed partial class Settings
     {

@@ -1,6 +1,6 @@
 namespace DrariLix.Properties
 {
-    // Addresses of the DHL XML-PI servlet and the labelary ZPL-to-PDF service (helper soapstand).
+    // Addresses of the DHL XML-PI servlet and the labelary ZPL-to-PDF service.
     // The defaults are the addresses the clients named in code.
     internal sealed partial class Settings
     {

@@ -1,6 +1,6 @@
 namespace DrariLix.Properties
 {
-    // Service addresses used by the web-service clients (helper wsclients).
+    // Service addresses used by the web-service clients.
     internal sealed partial class Settings
     {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]

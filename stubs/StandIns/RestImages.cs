@@ -1,4 +1,4 @@
-// Image labels for the REST stand-ins (helper rest): a real PNG (8-bit grayscale, white with a black
+// Image labels for the REST stand-ins: a real PNG (8-bit grayscale, white with a black
 // frame and bars drawn from the tracking number's digits), for carriers asked for a PNG label.
 using System.IO.Compression;
 using System.Text;

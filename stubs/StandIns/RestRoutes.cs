@@ -1,4 +1,4 @@
-// Stand-ins for the REST/JSON services that DrariLix calls (helper rest): FedEx REST, Paquetexpress,
+// Stand-ins for the REST/JSON services that DrariLix calls: FedEx REST, Paquetexpress,
 // 99minutos, AMPM and Sendex (one platform), Tres Guerras, EnviaYa, Estafeta REST labels and token,
 // Facturama, GeoNames; plus the control routes a test uses to move a tracking number along:
 //   POST /control/pickup?tracking=X    marks X picked up

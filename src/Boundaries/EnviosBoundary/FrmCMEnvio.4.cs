@@ -532,6 +532,17 @@ namespace DrariLix.Boundaries.EnviosBoundary
             for (int i = 0; i < shipments.Count; i++)
             {
                 Shipment shipment = shipments[i];
+                // The sheet has no columns for these fields; they are saved empty, not null.
+                foreach (Contact contact in new[] { shipment.Sender, shipment.Recipient })
+                {
+                    contact.GovernmentId = contact.GovernmentId ?? "";
+                    contact.TaxpayerId = contact.TaxpayerId ?? "";
+                    contact.Phone2 = contact.Phone2 ?? "";
+                    contact.Ext2 = contact.Ext2 ?? "";
+                    contact.MobilePhone = contact.MobilePhone ?? "";
+                    contact.Notes = contact.Notes ?? "";
+                }
+                shipment.Notes = shipment.Notes ?? "";
                 string descripcion = string.Format("{0} → {1}", shipment.Sender.ContactName, shipment.Recipient.ContactName);
                 try
                 {
