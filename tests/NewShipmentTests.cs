@@ -48,7 +48,6 @@ namespace DrariLix.Tests
             return messages;
         }
 
-        static void Step(string text) => System.IO.File.AppendAllText("/tmp/t6steps.log", DateTime.Now.ToString("HH:mm:ss ") + text + "\n");
 
         static T F<T>(Form form, string name) => App.Field<T>(form, name);
         static void Set(Form form, string name, string text) => F<Control>(form, name).Text = text;
@@ -134,6 +133,9 @@ namespace DrariLix.Tests
             Pick(form, "cbProveedor", carrier);
             Pick(form, "cbServicioPaquete", service);
             Set(form, "txtCostoDelEnvioManual", cost);
+            // The carrier whose labels are made next.
+            string name = F<ComboBox>(form, "cbProveedor").Text;
+            F<ComboBox>(form, "cbSelectedCarrier").Text = name.Substring(name.IndexOf("-") + 1).Trim();
         }
 
         // F2 saves; returns the messages shown and the id of the saved shipment (0 if none), read
@@ -189,108 +191,273 @@ namespace DrariLix.Tests
             return form;
         }
 
-        [Fact]
-        public void Diag()
-        {
-            FrmNewShipment form = NationalSale("diag");
-            Console.WriteLine("ctx: " + System.Threading.SynchronizationContext.Current);
-            Shipment shipment = (Shipment)App.Call(form, "GetShipment", false);
-            var cot = new DrariLix.Utilities.Cotizador();
-            var one = cot.GetQuotationsOfCarriers(shipment, new List<Carrier> { new Carrier { CarrierId = 22, CarrierName = "OBRITOR" } });
-            Console.WriteLine("obritor: " + one.Count + " " + string.Join(";", one.Select(q => q.QuotedService.ServiceName + "=" + q.QuotedService.PublicPrice)));
-            var all = cot.GetQuotationsOfAllCarriers(shipment, new Progress<int>(p => { })).Result;
-            Console.WriteLine("all: " + all.Count + " " + string.Join(";", all.Select(q => q.QuotedService.Carrier.CarrierName + "/" + q.QuotedService.ServiceName + "=" + q.QuotedService.PublicPrice)));
-        }
-
         // ---------- jobs ----------
 
         [Fact]
         public void ACounterSaleIsQuotedPaidInCashAndSaved()
         {
             FrmNewShipment form = Open();
-            Step("job1 1");
             SearchContact(form, "btnBuscarRemitente_Click", "JUAN PÉREZ", 1);
-            Step("job1 2");
             string recipient = NewContact(form, "btnNuevoDestinatario_Click", "06600", "CIUDAD DE MÉXICO", "CIUDAD DE MÉXICO", "MÉXICO (MX)");
-            Step("job1 3");
             Assert.Equal("JUAN PÉREZ", F<TextBox>(form, "txtNombreRemitente").Text);
-            Step("job1 4");
             Assert.Equal(recipient, F<TextBox>(form, "txtNombreDestinatario").Text);
-            Step("job1 5");
 
             AddPackage(form, "3", "40", "30", "20");
-            Step("job1 6");
             Assert.Equal("4.8", F<Label>(form, "txtPesoVolumetricoPaquete").Text);
-            Step("job1 7");
             AddPackage(form, "2", "30", "20", "10");
-            Step("job1 8");
             Assert.Equal("1.2", F<Label>(form, "txtPesoVolumetricoPaquete").Text);
-            Step("job1 9");
             Assert.Equal(2, F<DataGridView>(form, "dgvPackages").Rows.Count);
-            Step("job1 10");
 
             Pick(form, "cbServicioAdicional", "9 - ");
-            Step("job1 11");
             Assert.Equal("80", F<TextBox>(form, "txtPrecioUnitarioSA").Text.Split('.')[0]);
-            Step("job1 12");
             App.Click(form, "btnAgregarSA_Click");
-            Step("job1 13");
 
+            // Database-priced OBRITOR and the REDPACK and ESTAFETA stand-ins quote this route.
             DataGridView services = Quote(form);
-            Step("job1 14");
-            var carriers = services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " | " + r.Cells[1].Value + " | " + r.Cells[3].Value).ToList();
-            Step("job1 15");
-            Console.WriteLine("quoted: " + string.Join("; ", carriers));
-            Step("job1 16");
+            var quoted = services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList();
+            Assert.Contains(quoted, c => c.Contains("OBRITOR"));
+            Assert.Contains(quoted, c => c.Contains("REDPACK"));
+            Assert.Contains(quoted, c => c.Contains("ESTAFETA"));
             ChooseService(form, "OBRITOR", "NACIONAL ECONÓMICO");
-            Step("job1 17");
             Assert.Equal("OBRITOR", F<ComboBox>(form, "cbSelectedCarrier").Text);
-            Step("job1 18");
+            Assert.Equal(380m, Convert.ToDecimal(F<Label>(form, "txtTotalAPagar").Text));  // 150 + 150 + 80
             decimal total = Convert.ToDecimal(F<Label>(form, "txtTotalAPagar").Text);
-            Step("job1 19");
 
             Pick(form, "cbFormaDePago", "EFECTIVO");
-            Step("job1 20");
             Set(form, "txtTotalRecibido", "1000");
-            Step("job1 21");
             Assert.Equal(1000 - total, Convert.ToDecimal(F<Label>(form, "txtCambio").Text));
-            Step("job1 22");
 
             var messages = Save(form, out long id);
-            Step("job1 23");
             Assert.Contains(messages, m => m.Contains("agregado exitosamente"));
-            Step("job1 24");
             Assert.NotEqual(0, id);
-            Step("job1 25");
 
             var ctrl = new CtrlShipment();
-            Step("job1 26");
             Shipment saved = ctrl.GetEnvioByIdEnvio(id);
-            Step("job1 27");
             Assert.Equal("JUAN PÉREZ", saved.Sender.ContactName);
-            Step("job1 28");
             Assert.Equal(recipient, saved.Recipient.ContactName);
-            Step("job1 29");
             Assert.Equal("EFECTIVO", saved.Payment.PaymentForm);
-            Step("job1 30");
             Assert.Equal(total, saved.Payment.TotalAmount.Amount);
-            Step("job1 31");
             Assert.Equal(total, saved.Payment.PaidAmount.Amount);
-            Step("job1 32");
             List<Package> packages = ctrl.GetDetallePaquetesByIdEnvio(id);
-            Step("job1 33");
             Assert.Equal(new[] { 3m, 2m }, packages.Select(p => p.Weight).OrderByDescending(w => w));
-            Step("job1 34");
             Assert.All(packages, p => Assert.Equal(22, p.Service.Carrier.CarrierId));
-            Step("job1 35");
             Assert.All(packages, p => Assert.Equal(10, p.Service.ServiceId));
-            Step("job1 36");
             ValueAddedService vas = Assert.Single(ctrl.GetDetallesServAdicByIdEnvio(id));
-            Step("job1 37");
             Assert.Equal(9, vas.ServiceId);
-            Step("job1 38");
             form.Close();
-            Step("job1 39");
+        }
+
+        [Fact]
+        public void AnInternationalShipmentIsSavedWithItsCustomsData()
+        {
+            FrmNewShipment form = Open();
+            SearchContact(form, "btnBuscarRemitente_Click", "JUAN PÉREZ", 1);
+            string recipient = NewContact(form, "btnNuevoDestinatario_Click", "10001", "NEW YORK", "NEW YORK", "UNITED STATES (US)");
+            Assert.Equal("USD", F<Label>(form, "lblDeclaredValueCurrency").Text);
+            AddPackage(form, "4", "40", "30", "20", "100");
+
+            Pick(form, "cbShipmentType", "PRODUCTOS");
+            Pick(form, "cbDutiesPaymentType", "DESTINATARIO");
+            Set(form, "txtCommodityDescription", "camisas de algodón");
+            Set(form, "txtCommodityQuantity", "10");
+            Set(form, "txtCommodityWeight", "3");
+            Set(form, "txtCommodityUnitPrice", "12");
+            Set(form, "txtCommodityHarmonizedCode", "620520");
+            App.Click(form, "btnAddCommodityInfo_Click");
+            Assert.Equal("120", F<Label>(form, "txtTotalCustomsValue").Text);
+            F<CheckBox>(form, "cbUseExternalBrokerage").Checked = true;
+            SearchContact(form, "btnSearchBroker_Click", "CARLOS RUIZ", 4);
+
+            ManualCost(form, "5 - ", "6 - ", "1500");
+            Pick(form, "cbFormaDePago", "EFECTIVO");
+            Set(form, "txtTotalRecibido", "1500");
+            var messages = Save(form, out long id);
+            Assert.Contains(messages, m => m.Contains("agregado exitosamente"));
+            Assert.NotEqual(0, id);
+
+            var ctrl = new CtrlShipment();
+            Assert.Equal(recipient, ctrl.GetEnvioByIdEnvio(id).Recipient.ContactName);
+            Package package = Assert.Single(ctrl.GetDetallePaquetesByIdEnvio(id));
+            Assert.Equal(5, package.Service.Carrier.CarrierId);
+            CustomsClearance customs = ctrl.GetCustomsClearanceInfoByShipmentId(id);
+            Assert.Equal(120m, customs.CustomsValue.Amount);
+            Assert.Equal("USD", customs.CustomsValue.Currency);
+            Assert.False(customs.IsDocument);
+            Assert.True(customs.ThirdPartyBrokerage);
+            Assert.Equal(DutiesPaymentType.RECIPIENT, customs.DutiesPayment.PaymentType);
+            Assert.Equal("CARLOS RUIZ", customs.Broker.ContactName);
+            Commodity commodity = Assert.Single(customs.Commodities);
+            Assert.Equal("CAMISAS DE ALGODÓN", commodity.Description);
+            Assert.Equal(10m, commodity.Quantity);
+            Assert.Equal("620520", commodity.HarmonizedCode);
+            form.Close();
+        }
+
+        [Fact]
+        public void ACorporateSaleOnCreditIsChargedToTheSubaccountAndAnOverdueBillRefusesIt()
+        {
+            // The subaccount is picked through the corporate-account search window.
+            FrmNewShipment form = NationalSale("T6 CREDITO " + Guid.NewGuid());
+            RunWith(() => App.Click(form, "btnSearchSubaccount_Click"), d =>
+            {
+                DataGridView grid = F<DataGridView>(d, "dgvSubaccounts");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["Núm. de Cuenta"].Value) == 1);
+                grid.CurrentCell = row.Cells["Núm. de Cuenta"];
+                App.Click(d, "btnSeleccionar_Click");
+            });
+            Assert.Equal("1", F<TextBox>(form, "txtSubcountNumber").Text);
+            Quote(form);
+            ChooseService(form, "OBRITOR", "NACIONAL ECONÓMICO");
+            Assert.Equal(240m, Convert.ToDecimal(F<Label>(form, "txtTotalAPagar").Text));  // negotiated 120 + 120
+            Pick(form, "cbFormaDePago", "CRÉDITO");
+            Set(form, "txtTotalRecibido", "0");
+            var messages = Save(form, out long id);
+            Assert.Contains(messages, m => m.Contains("agregado exitosamente"));
+            Shipment saved = new CtrlShipment().GetEnvioByIdEnvio(id);
+            Assert.Equal(1, saved.Subaccount.SubaccountId);
+            Assert.Equal("CRÉDITO", saved.Payment.PaymentForm);
+            Assert.Equal(240m, saved.Payment.TotalAmount.Amount);
+            Assert.Equal(0m, saved.Payment.PaidAmount.Amount);
+            Assert.Contains(new CtrlShipment().GetShipmentsBySubaccountId(1), s => s.ShipmentId == id);
+            form.Close();
+
+            // A credit account of its own with a bill ten days overdue.
+            long subaccount = NewSubaccount(30);
+            var bill = new Bill { TaxpayerId = "XAXX010101000", ExternalCfdiId = Guid.NewGuid().ToString(), BillType = "FACTURA", DateOfIssue = DateTime.Now.AddDays(-40), DueDate = DateTime.Now.AddDays(-10), CfdiUse = "G03", Notes = "" };
+            bill.OriginalAmountBilled.PaymentDate = bill.DateOfIssue;
+            bill.OriginalAmountBilled.PaymentForm = "99";
+            bill.OriginalAmountBilled.PaymentMethod = "PPD";
+            bill.OriginalAmountBilled.TotalAmount.Amount = 1000m;
+            bill.OriginalAmountBilled.TotalAmount.Currency = "MXN";
+            bill.RelatedSubaccount.SubaccountId = subaccount;
+            Assert.True(new CtrlBill().InsertBill(bill).IsSuccessful);
+
+            string notes = "T6 VENCIDA " + Guid.NewGuid();
+            form = NationalSale(notes);
+            Set(form, "txtSubcountNumber", subaccount.ToString());
+            ManualCost(form, "22 - ", "10 - ", "300");
+            Pick(form, "cbFormaDePago", "CRÉDITO");
+            Set(form, "txtTotalRecibido", "0");
+            messages = Save(form, out id);
+            Assert.Contains(messages, m => m.Contains("facturas vencidas"));
+            Assert.Equal(0, id);
+            Assert.Equal(0, CountShipmentsWithNotes(notes));
+            form.Close();
+        }
+
+        [Fact]
+        public void APrepaidDepositPaysForASaleAndTooSmallABalanceRefusesTheNext()
+        {
+            long subaccount = NewSubaccount(-2);
+
+            // The deposit, from the sale window's button (FrmAbonoCreditoPrepago).
+            FrmNewShipment form = NationalSale("T6 PREPAGO " + Guid.NewGuid());
+            Set(form, "txtSubcountNumber", subaccount.ToString());
+            var messages = RunWith(() => App.Click(form, "btnAddPrepaidCredit_Click"), d =>
+            {
+                Assert.IsType<FrmAbonoCreditoPrepago>(d);
+                Set(d, "txtAmount", "500");
+                Pick(d, "cbFormaDePago", "EFECTIVO");
+                App.Click(d, "btnAceptar_Click");
+            });
+            Assert.Contains(messages, m => m.Contains("abonado exitosamente"));
+            var ledger = new CtrlAccountStatement();
+            Assert.Equal(500m, ledger.GetAccountStatementBySubaccountIdAndCurrency(subaccount, "MXN", true).Sum(m => m.TransactionMoney.Amount));
+
+            // A sale of 300 is charged to the balance (the amount received is the amount taken
+            // from it).
+            ManualCost(form, "22 - ", "10 - ", "300");
+            Pick(form, "cbFormaDePago", "CRÉDITO PREPAGO");
+            Set(form, "txtTotalRecibido", "300");
+            messages = Save(form, out long id);
+            Assert.Contains(messages, m => m.Contains("agregado exitosamente"));
+            AccountStatement charge = Assert.Single(ledger.GetAccountStatementBySubaccountIdAndCurrency(subaccount, "MXN", true), m => m.ShipmentId == id);
+            Assert.Equal(-300m, charge.TransactionMoney.Amount);
+            Assert.Equal(AccountStatementTransactionType.SHIPPING_FEE, charge.TransactionType);
+            Assert.Equal("CRÉDITO PREPAGO", new CtrlShipment().GetEnvioByIdEnvio(id).Payment.PaymentForm);
+            form.Close();
+
+            // The next sale of 300 finds only 200 left.
+            string notes = "T6 SIN SALDO " + Guid.NewGuid();
+            form = NationalSale(notes);
+            Set(form, "txtSubcountNumber", subaccount.ToString());
+            ManualCost(form, "22 - ", "10 - ", "300");
+            Pick(form, "cbFormaDePago", "CRÉDITO PREPAGO");
+            Set(form, "txtTotalRecibido", "300");
+            messages = Save(form, out id);
+            Assert.Contains(messages, m => m.Contains("no posee suficiente crédito"));
+            Assert.Equal(0, CountShipmentsWithNotes(notes));
+            Assert.Equal(200m, ledger.GetAccountStatementBySubaccountIdAndCurrency(subaccount, "MXN", true).Sum(m => m.TransactionMoney.Amount));
+            form.Close();
+        }
+
+        [Fact]
+        public void ASaleWithoutRecipientOrAPackageWithoutWeightIsRefused()
+        {
+            string notes = "T6 SIN DESTINATARIO " + Guid.NewGuid();
+            FrmNewShipment form = Open();
+            SearchContact(form, "btnBuscarRemitente_Click", "JUAN PÉREZ", 1);
+            AddPackage(form, "3", "40", "30", "20");
+            Set(form, "txtObservaciones", notes);
+            ManualCost(form, "22 - ", "10 - ", "300");
+            Pick(form, "cbFormaDePago", "EFECTIVO");
+            Set(form, "txtTotalRecibido", "300");
+            var messages = Save(form, out long id);
+            Assert.Equal(new[] { "Error: Complete los campos obligatorios." }, messages);
+            Assert.Equal(0, CountShipmentsWithNotes(notes));
+
+            var packageMessages = Dialogs.Run(() => AddPackage(form, "", "40", "30", "20"));
+            Assert.Equal(new[] { "Error: Complete los campos obligatorios." }, packageMessages);
+            Assert.Equal(1, F<DataGridView>(form, "dgvPackages").Rows.Count);
+            form.Close();
+        }
+
+        // ---------- rules under the jobs ----------
+
+        [Fact]
+        public void TheCouponDiscountsTheWholeSubtotalAndTheBalanceDueFollowsTheAmountReceived()
+        {
+            FrmNewShipment form = Open();
+            ManualCost(form, "22 - ", "10 - ", "200");
+            Pick(form, "cbServicioAdicional", "7 - ");
+            Set(form, "txtCantidadSA", "2");
+            Set(form, "txtPrecioUnitarioSA", "15.50");
+            App.Click(form, "btnAgregarSA_Click");
+            Assert.Equal(231m, Convert.ToDecimal(F<Label>(form, "txtSubtotal").Text));
+            Set(form, "txtDiscountCode", "PROMO10");
+            Assert.Equal(23.1m, Convert.ToDecimal(F<Label>(form, "txtDiscount").Text));
+            Assert.Equal(207.9m, Convert.ToDecimal(F<Label>(form, "txtTotalAPagar").Text));
+            Set(form, "txtTotalRecibido", "200");
+            Assert.Equal(7.9m, Convert.ToDecimal(F<Label>(form, "txtSaldoPorPagar").Text), 2);
+            Assert.Equal(0m, Convert.ToDecimal(F<Label>(form, "txtCambio").Text));
+            Set(form, "txtDiscountCode", "OTRO");
+            Assert.Equal(231m, Convert.ToDecimal(F<Label>(form, "txtTotalAPagar").Text));
+            form.Close();
+        }
+
+        [Fact]
+        public void ThePaymentFormMustMatchTheKindOfAccount()
+        {
+            string notes = "T6 FORMA " + Guid.NewGuid();
+            FrmNewShipment form = NationalSale(notes);
+            ManualCost(form, "22 - ", "10 - ", "300");
+            Set(form, "txtTotalRecibido", "0");
+
+            Pick(form, "cbFormaDePago", "EFECTIVO");
+            Assert.Contains(Save(form, out _), m => m.Contains("El total recibido es menor"));
+            Pick(form, "cbFormaDePago", "CRÉDITO");
+            Assert.Contains(Save(form, out _), m => m.Contains("Ingrese el número de cuenta"));
+            Set(form, "txtSubcountNumber", "2");
+            Assert.Contains(Save(form, out _), m => m.Contains("no es una cuenta con crédito autorizado"));
+            Set(form, "txtSubcountNumber", "1");
+            Set(form, "txtTotalRecibido", "300");
+            Pick(form, "cbFormaDePago", "CRÉDITO PREPAGO");
+            Assert.Contains(Save(form, out _), m => m.Contains("no es una cuenta de crédito prepago"));
+            Set(form, "txtSubcountNumber", "2");
+            Pick(form, "cbFormaDePago", "POR DEFINIR");
+            Assert.Contains(Save(form, out _), m => m.Contains("únicamente acepta como forma de pago CRÉDITO PREPAGO"));
+            Assert.Equal(0, CountShipmentsWithNotes(notes));
+            form.Close();
         }
     }
 }

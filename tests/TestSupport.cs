@@ -14,11 +14,15 @@ namespace DrariLix.Tests
     public static class App
     {
         static FrmMain main;
+        static System.Threading.Thread mainThread;
 
+        // xunit may run each test on another thread; a window answers only on the thread that made
+        // it, so each thread gets its own main window (FrmMain.GetInstancia() returns the newest).
         public static FrmMain Start(string userName = "admin", string password = "admin123")
         {
-            if (main == null)
+            if (main == null || mainThread != System.Threading.Thread.CurrentThread)
             {
+                mainThread = System.Threading.Thread.CurrentThread;
                 main = new FrmMain();
                 main.Show();
                 main.Hide();
