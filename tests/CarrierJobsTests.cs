@@ -230,12 +230,15 @@ namespace DrariLix.Tests
             RunWorkerCompletedEventHandler onDone = (s, e) => done = true;
             worker.ProgressChanged += onProgress;
             worker.RunWorkerCompleted += onDone;
+            // the worker reports to the context it starts on: the form's, as in the program
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 return Dialogs.Run(() =>
                 {
                     App.Click(form, handler);
-                    DateTime limit = DateTime.Now.AddMinutes(3);
+                    DateTime limit = DateTime.Now.AddMinutes(1);
                     while (!done && DateTime.Now < limit)
                     {
                         Application.DoEvents();
@@ -248,6 +251,7 @@ namespace DrariLix.Tests
             {
                 worker.ProgressChanged -= onProgress;
                 worker.RunWorkerCompleted -= onDone;
+                SynchronizationContext.SetSynchronizationContext(previous);
             }
         }
 
@@ -510,12 +514,15 @@ namespace DrariLix.Tests
             RunWorkerCompletedEventHandler onDone = (s, e) => done = true;
             worker.ProgressChanged += onProgress;
             worker.RunWorkerCompleted += onDone;
+            // the worker reports to the context it starts on: the form's, as in the program
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 return Dialogs.Run(() =>
                 {
                     App.Click(form, "btnNewShipmentMassive_Click");
-                    DateTime limit = DateTime.Now.AddMinutes(3);
+                    DateTime limit = DateTime.Now.AddMinutes(1);
                     while (!done && DateTime.Now < limit)
                     {
                         Application.DoEvents();
@@ -528,6 +535,7 @@ namespace DrariLix.Tests
             {
                 worker.ProgressChanged -= onProgress;
                 worker.RunWorkerCompleted -= onDone;
+                SynchronizationContext.SetSynchronizationContext(previous);
             }
         }
 
