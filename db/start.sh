@@ -11,6 +11,10 @@ character-set-server=utf8mb4
 collation-server=utf8mb4_general_ci
 CONF
 fi
+# a server started before the option file existed (e.g. by the package install) is restarted
+if mysqladmin ping >/dev/null 2>&1 && [ "$(mysql -uroot -N -e 'SELECT @@lower_case_table_names' 2>/dev/null)" != "1" ]; then
+  mysqladmin -uroot shutdown; sleep 2
+fi
 if ! mysqladmin ping >/dev/null 2>&1; then
   (mysqld_safe --user=mysql >/dev/null 2>&1 &)
   for i in $(seq 1 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
