@@ -230,9 +230,11 @@ namespace DrariLix.Tests
             RunWorkerCompletedEventHandler onDone = (s, e) => done = true;
             worker.ProgressChanged += onProgress;
             worker.RunWorkerCompleted += onDone;
-            // the worker reports to the context it starts on: the form's, as in the program
+            // the worker reports to the context it starts on; as the form's thread does in the program,
+            // this thread runs those reports while it waits
             SynchronizationContext previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            UiContext ui = new UiContext();
+            SynchronizationContext.SetSynchronizationContext(ui);
             try
             {
                 return Dialogs.Run(() =>
@@ -241,6 +243,7 @@ namespace DrariLix.Tests
                     DateTime limit = DateTime.Now.AddMinutes(1);
                     while (!done && DateTime.Now < limit)
                     {
+                        ui.Run();
                         Application.DoEvents();
                         Thread.Sleep(20);
                     }
@@ -514,9 +517,11 @@ namespace DrariLix.Tests
             RunWorkerCompletedEventHandler onDone = (s, e) => done = true;
             worker.ProgressChanged += onProgress;
             worker.RunWorkerCompleted += onDone;
-            // the worker reports to the context it starts on: the form's, as in the program
+            // the worker reports to the context it starts on; as the form's thread does in the program,
+            // this thread runs those reports while it waits
             SynchronizationContext previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            UiContext ui = new UiContext();
+            SynchronizationContext.SetSynchronizationContext(ui);
             try
             {
                 return Dialogs.Run(() =>
@@ -525,6 +530,7 @@ namespace DrariLix.Tests
                     DateTime limit = DateTime.Now.AddMinutes(1);
                     while (!done && DateTime.Now < limit)
                     {
+                        ui.Run();
                         Application.DoEvents();
                         Thread.Sleep(20);
                     }
@@ -582,6 +588,24 @@ namespace DrariLix.Tests
                 });
             }
             finally { CloseAll(); }
+        }
+
+        // Holds what the background worker posts until the waiting test thread runs it.
+        class UiContext : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<System.Action> posted = new System.Collections.Concurrent.ConcurrentQueue<System.Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                posted.Enqueue(() => d(state));
+            }
+
+            public void Run()
+            {
+                System.Action action;
+                while (posted.TryDequeue(out action))
+                    action();
+            }
         }
     }
 }
