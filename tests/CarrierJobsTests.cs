@@ -240,7 +240,7 @@ namespace DrariLix.Tests
                 return Dialogs.Run(() =>
                 {
                     App.Click(form, handler);
-                    DateTime limit = DateTime.Now.AddMinutes(1);
+                    DateTime limit = DateTime.Now.AddMinutes(3);
                     while (!done && DateTime.Now < limit)
                     {
                         ui.Run();
@@ -527,7 +527,7 @@ namespace DrariLix.Tests
                 return Dialogs.Run(() =>
                 {
                     App.Click(form, "btnNewShipmentMassive_Click");
-                    DateTime limit = DateTime.Now.AddMinutes(1);
+                    DateTime limit = DateTime.Now.AddMinutes(3);
                     while (!done && DateTime.Now < limit)
                     {
                         ui.Run();

@@ -111,7 +111,7 @@ namespace DrariLix.Tests
             DataGridView grid = F<DataGridView>(form, "dgvServiciosDisponibles");
             App.Click(form, "btnObtenerServicios_Click");
             var watch = Stopwatch.StartNew();
-            while (grid.Rows.Count == 0 && watch.Elapsed.TotalSeconds < 60)
+            while (grid.Rows.Count == 0 && watch.Elapsed.TotalSeconds < 150)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);

@@ -22,13 +22,32 @@ namespace DrariLix.Tests
         {
             if (main == null || mainThread != System.Threading.Thread.CurrentThread)
             {
+                // quoting runs every carrier at once on pool threads that wait on their calls, whose
+                // replies need pool threads too: under Mono a pool of one thread per core stalls
+                System.Threading.ThreadPool.SetMinThreads(64, 64);
                 mainThread = System.Threading.Thread.CurrentThread;
                 main = new FrmMain();
                 main.Show();
                 main.Hide();
             }
+            // what the forms await or their workers report comes back to this thread's windows, as it
+            // comes back to the program's window thread
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new FormContext(main));
             FrmMain.loggedUser = new CtrlUser().AutenticarUsuario(userName, new User { Password = password }.Password);
             return main;
+        }
+
+        class FormContext : System.Threading.SynchronizationContext
+        {
+            readonly Control window;
+
+            public FormContext(Control window) { this.window = window; }
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { window.BeginInvoke(d, state); }
+
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { window.Invoke(d, state); }
+
+            public override System.Threading.SynchronizationContext CreateCopy() { return this; }
         }
 
         public static T Field<T>(object owner, string name)

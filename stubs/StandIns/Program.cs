@@ -64,6 +64,8 @@ namespace StandIns
         {
             context.Response.StatusCode = status;
             context.Response.ContentType = contentType;
+            // one request per connection: a client never reuses a connection the server has dropped
+            context.Response.KeepAlive = false;
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.OutputStream.Close();
