@@ -20,7 +20,7 @@ namespace DrariLix.Tests
         // it, so each thread gets its own main window (FrmMain.GetInstancia() returns the newest).
         public static FrmMain Start(string userName = "admin", string password = "admin123")
         {
-            if (main == null || mainThread != System.Threading.Thread.CurrentThread)
+            if (main == null || main.IsDisposed || mainThread != System.Threading.Thread.CurrentThread)
             {
                 // quoting runs every carrier at once on pool threads that wait on their calls, whose
                 // replies need pool threads too: under Mono a pool of one thread per core stalls
