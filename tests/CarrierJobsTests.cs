@@ -134,7 +134,7 @@ namespace DrariLix.Tests
                     // stand-in as the Sendex platform does and stored on the package
                     string guia = Post("/sendex/Documentacion/Documentar", "{\"Origen\":{\"Domicilio\":{\"CodigoPostal\":\"64000\"}},\"Destino\":{\"Domicilio\":{\"CodigoPostal\":\"06600\"}},\"Detalle\":[{\"Dimensiones\":{\"Peso\":2,\"Largo\":20,\"Ancho\":15,\"Alto\":10}}]}");
                     guia = Newtonsoft.Json.Linq.JObject.Parse(guia)["guia"].ToString();
-                    Sql("UPDATE packages SET TrackingNumber=@p0 WHERE ShipmentId=@p1", guia, ticket);
+                    App.Sql("UPDATE packages SET TrackingNumber=@p0 WHERE ShipmentId=@p1", guia, ticket);
                     made = null;
                     break;
                 default:
@@ -163,17 +163,6 @@ namespace DrariLix.Tests
             Post("/control/pickup?tracking=" + tracking, "");
         }
 
-        static void Sql(string text, params object[] values)
-        {
-            using (MySqlConnection connection = CtrlBase.GetConnection())
-            {
-                connection.Open();
-                MySqlCommand command = new MySqlCommand(text, connection);
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                command.ExecuteNonQuery();
-            }
-        }
 
         // Opens the waybill list from FrmMain's menu, searches today's shipments and keeps the tag's.
         static FrmCMEnvio Open(string tag)
@@ -413,7 +402,7 @@ namespace DrariLix.Tests
             string tag = Tag("SOBREPESO");
             long ticket = NewShipment(tag, _ConstSistema.ID_PROVEEDOR_FEDEX, subaccountId: 2, price: 200m, weight: 5m);
             // audited: 7 kg, and the price grew from 200 to 260
-            Sql("UPDATE packages SET Weight=7, PublicPrice=260 WHERE ShipmentId=@p0", ticket);
+            App.Sql("UPDATE packages SET Weight=7, PublicPrice=260 WHERE ShipmentId=@p0", ticket);
             FrmCMEnvio form = Open(tag);
             try
             {

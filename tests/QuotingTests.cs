@@ -67,7 +67,7 @@ namespace DrariLix.Tests
             // Every web-service carrier refuses the "99" zip; the quote still comes back with the
             // database carrier that covers it.
             foreach (int serviceId in new[] { 10, 13 })
-                Sql("INSERT INTO coverages (CarrierId, ServiceId, DestinationZipCode, HoursInTransit, DeliveryDeadlineHour, HasExtendedAreaSurcharge, Zone) " +
+                App.Sql("INSERT INTO coverages (CarrierId, ServiceId, DestinationZipCode, HoursInTransit, DeliveryDeadlineHour, HasExtendedAreaSurcharge, Zone) " +
                     "SELECT 22, " + serviceId + ", '" + REFUSED_ZIP + "', 72, '19:00:00', 0, 'A' FROM DUAL WHERE NOT EXISTS " +
                     "(SELECT 1 FROM coverages WHERE CarrierId = 22 AND ServiceId = " + serviceId + " AND DestinationZipCode = '" + REFUSED_ZIP + "')");
             List<Quotation> refused = await QuoteAll(REFUSED_ZIP, 3);
@@ -75,14 +75,5 @@ namespace DrariLix.Tests
             Assert.Equal(300m, PriceOf(refused, 22, 10));
         }
 
-        static void Sql(string text)
-        {
-            using (var connection = CtrlBase.GetConnection())
-            using (var command = new MySql.Data.MySqlClient.MySqlCommand(text, connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
     }
 }

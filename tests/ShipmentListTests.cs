@@ -150,17 +150,6 @@ namespace DrariLix.Tests
                 .Where(m => m.ShipmentId == ticket).Sum(m => m.TransactionMoney.Amount);
         }
 
-        static void Sql(string text, params object[] values)
-        {
-            using (MySqlConnection connection = CtrlBase.GetConnection())
-            {
-                connection.Open();
-                MySqlCommand command = new MySqlCommand(text, connection);
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                command.ExecuteNonQuery();
-            }
-        }
 
         // Dialogs.Run, then disposes the modal windows the job left undisposed (as the program
         // does not), so that no finalizer disposes them later off the UI thread.
@@ -506,7 +495,7 @@ namespace DrariLix.Tests
             long second = NewShipment(tag, price: 50m);
             long stranger = NewShipment(tag, price: 10m);
             Shipment kept = Ctrl.GetEnvioByIdEnvio(first);
-            Sql("UPDATE Shipments SET SenderId=@p0, RecipientId=@p1 WHERE ShipmentId=@p2", kept.Sender.Id, kept.Recipient.Id, second);
+            App.Sql("UPDATE Shipments SET SenderId=@p0, RecipientId=@p1 WHERE ShipmentId=@p2", kept.Sender.Id, kept.Recipient.Id, second);
             FrmCMEnvio form = Open("menuListadoDeGuias_Click");
             try
             {
@@ -561,7 +550,7 @@ namespace DrariLix.Tests
             string tag = Tag("CONTACTOS");
             long ticket = NewShipment(tag);
             long source = NewShipment(tag);
-            Sql("UPDATE Recipients R JOIN Shipments S ON S.RecipientId = R.RecipientId SET R.ContactName=@p0 WHERE S.ShipmentId=@p1", "DESTINO " + tag, source);
+            App.Sql("UPDATE Recipients R JOIN Shipments S ON S.RecipientId = R.RecipientId SET R.ContactName=@p0 WHERE S.ShipmentId=@p1", "DESTINO " + tag, source);
             FrmCMEnvio form = Open("menuListadoDeGuias_Click");
             try
             {

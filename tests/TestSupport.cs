@@ -50,6 +50,19 @@ namespace DrariLix.Tests
             public override System.Threading.SynchronizationContext CreateCopy() { return this; }
         }
 
+        // Runs one statement on the test database; values bind to @p0, @p1, ...
+        public static void Sql(string text, params object[] values)
+        {
+            using (var connection = CtrlBase.GetConnection())
+            using (var command = new MySql.Data.MySqlClient.MySqlCommand(text, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -35,15 +35,6 @@ namespace DrariLix.Tests
 
         #region helpers
 
-        static void Sql(string text)
-        {
-            using (var connection = CtrlBase.GetConnection())
-            using (var command = new MySql.Data.MySqlClient.MySqlCommand(text, connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
 
         static Contact ContactOf(long contactId)
         {
@@ -230,7 +221,7 @@ namespace DrariLix.Tests
         public void AnExtendedAreaAddsItsChargeToEveryPackage()
         {
             foreach (int serviceId in new[] { 10, 13 })
-                Sql("INSERT INTO coverages (CarrierId, ServiceId, DestinationZipCode, HoursInTransit, DeliveryDeadlineHour, HasExtendedAreaSurcharge, Zone) " +
+                App.Sql("INSERT INTO coverages (CarrierId, ServiceId, DestinationZipCode, HoursInTransit, DeliveryDeadlineHour, HasExtendedAreaSurcharge, Zone) " +
                     "SELECT 22, " + serviceId + ", '" + EXTENDED_ZIP + "', 96, '19:00:00', 1, 'X' FROM DUAL WHERE NOT EXISTS " +
                     "(SELECT 1 FROM coverages WHERE CarrierId = 22 AND ServiceId = " + serviceId + " AND DestinationZipCode = '" + EXTENDED_ZIP + "')");
             Contact recipient = ContactOf(2);
@@ -258,8 +249,8 @@ namespace DrariLix.Tests
                 ApplicationSettingsBase settings = Settings;
                 object url = settings["PaquetexpressQuote_Url"];
                 settings["PaquetexpressQuote_Url"] = server.Url + "px/";
-                Sql("DELETE FROM negotiatedrates WHERE CorporateAccountId = " + OWN_ACCOUNT);
-                Sql("INSERT INTO negotiatedrates (CorporateAccountId, CarrierId, ServiceId, FromKg, ToKg, DiscountRate, NegotiatedPrice, NumberOfPackagesFromWhichApplyPrice, NumberOfPackagesToWhichApplyPrice) " +
+                App.Sql("DELETE FROM negotiatedrates WHERE CorporateAccountId = " + OWN_ACCOUNT);
+                App.Sql("INSERT INTO negotiatedrates (CorporateAccountId, CarrierId, ServiceId, FromKg, ToKg, DiscountRate, NegotiatedPrice, NumberOfPackagesFromWhichApplyPrice, NumberOfPackagesToWhichApplyPrice) " +
                     "VALUES (" + OWN_ACCOUNT + ", 20, 10, 0, 70, 50, 0, 1, 9999)");
                 try
                 {
@@ -286,7 +277,7 @@ namespace DrariLix.Tests
                 finally
                 {
                     settings["PaquetexpressQuote_Url"] = url;
-                    Sql("DELETE FROM negotiatedrates WHERE CorporateAccountId = " + OWN_ACCOUNT);
+                    App.Sql("DELETE FROM negotiatedrates WHERE CorporateAccountId = " + OWN_ACCOUNT);
                 }
             }
         }
