@@ -269,6 +269,16 @@ namespace DrariLix.Tests
                 return document.PageCount;
         }
 
+        // The drawn image of a one-page label.
+        static byte[] Drawing(byte[] pdf)
+        {
+            using (PdfDocument document = PdfReader.Open(new MemoryStream(pdf), PdfDocumentOpenMode.Import))
+            {
+                PdfDictionary images = document.Pages[0].Elements.GetDictionary("/Resources").Elements.GetDictionary("/XObject");
+                return images.Elements.GetDictionary(images.Elements.Keys.First()).Stream.Value;
+            }
+        }
+
         // ---------- 1. cancelling waybills at the carrier ----------
 
         [Fact]
@@ -574,6 +584,8 @@ namespace DrariLix.Tests
                     string label = Assert.Single(LabelsWrittenSince(before));
                     Assert.Contains(flechaGuide, Path.GetFileName(label));
                     Assert.Equal(1, Pages(label));
+                    // the same drawing, packages included, as the label stored with the guide
+                    Assert.Equal(Drawing(new CtrlLabel().GetEtiquetaPrincipalByIdEnvio(flecha).FileBytes), Drawing(File.ReadAllBytes(label)));
                 });
             }
             finally { CloseAll(); }

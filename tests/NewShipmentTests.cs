@@ -135,7 +135,7 @@ namespace DrariLix.Tests
             Set(form, "txtCostoDelEnvioManual", cost);
             // The carrier whose labels are made next.
             string name = F<ComboBox>(form, "cbProveedor").Text;
-            F<ComboBox>(form, "cbSelectedCarrier").Text = name.Substring(name.IndexOf("-") + 1).Trim();
+            F<ComboBox>(form, "cbSelectedCarrier").Text = name.Substring(name.IndexOf(" - ") + 3).Trim();
         }
 
         // F2 saves; returns the messages shown and the id of the saved shipment (0 if none), read
@@ -364,9 +364,9 @@ namespace DrariLix.Tests
             var ledger = new CtrlAccountStatement();
             Assert.Equal(500m, ledger.GetAccountStatementBySubaccountIdAndCurrency(subaccount, "MXN", true).Sum(m => m.TransactionMoney.Amount));
 
-            // A sale of 300 is charged to the balance (the amount received is the amount taken
-            // from it).
-            ManualCost(form, "22 - ", "10 - ", "300");
+            // A sale of 300 with the generic label is charged to the balance (the amount received
+            // is the amount taken from it).
+            ManualCost(form, "-1 - ", "10 - ", "300");
             Pick(form, "cbFormaDePago", "CRÉDITO PREPAGO");
             Set(form, "txtTotalRecibido", "300");
             messages = Save(form, out long id);
@@ -375,6 +375,7 @@ namespace DrariLix.Tests
             Assert.Equal(-300m, charge.TransactionMoney.Amount);
             Assert.Equal(AccountStatementTransactionType.SHIPPING_FEE, charge.TransactionType);
             Assert.Equal("CRÉDITO PREPAGO", new CtrlShipment().GetEnvioByIdEnvio(id).Payment.PaymentForm);
+            Assert.Equal(new[] { -1, -1 }, new CtrlShipment().GetDetallePaquetesByIdEnvio(id).Select(p => p.Service.Carrier.CarrierId));
             form.Close();
 
             // The next sale of 300 finds only 200 left.

@@ -386,12 +386,13 @@ namespace DrariLix.Tests
 
         // ---------- 5. cancel and restore ----------
 
-        // A Paquetexpress waybill made at the carrier (stand-in) for a stored shipment.
-        static string PaquetexpressWaybill(long ticket)
+        // A Paquetexpress or DHL waybill made at the carrier (stand-in) for a stored shipment.
+        static string Waybill(long ticket, int carrierId)
         {
             Shipment shipment = Ctrl.GetEnvioByIdEnvio(ticket);
             shipment.Packages = Ctrl.GetDetallePaquetesByIdEnvio(ticket);
-            Models.Label label = new WSPaquetexpressNewShipment().NewShipment(shipment, "", false);
+            Models.Label label = carrierId == _ConstSistema.ID_PROVEEDOR_DHL ? new WSDhlNewShipment().NewShipment(shipment, "", false)
+                : new WSPaquetexpressNewShipment().NewShipment(shipment, "", false);
             Assert.True(label.IsSuccessful, label.Message);
             string tracking = PackageOf(ticket).TrackingNumber;
             Assert.False(string.IsNullOrEmpty(tracking));
@@ -408,10 +409,13 @@ namespace DrariLix.Tests
         public void AShipmentIsCancelledUnlessTheCarrierPickedItUpAndIsRestoredWithItsLedgerCharge()
         {
             string tag = Tag("CANCELAR");
-            long ticket = NewShipment(tag, subaccountId: 1, price: 180m, carrierId: 20, ledger: new AccountStatement());
-            long pickedUp = NewShipment(tag, subaccountId: 1, price: 90m, carrierId: 20, ledger: new AccountStatement());
-            PaquetexpressWaybill(ticket);
-            CarrierPicksUp(PaquetexpressWaybill(pickedUp));
+            // DHL: any event is the pickup; Paquetexpress: one event at creation
+            long ticket = NewShipment(tag, subaccountId: 1, price: 180m, carrierId: 3, ledger: new AccountStatement());
+            long pickedUp = NewShipment(tag, subaccountId: 1, price: 90m, carrierId: 3, ledger: new AccountStatement());
+            long documented = NewShipment(tag, carrierId: 20);
+            Waybill(ticket, 3);
+            Waybill(documented, 20);
+            CarrierPicksUp(Waybill(pickedUp, 3));
             FrmCMEnvio form = Open("menuListadoDeGuias_Click");
             try
             {
@@ -429,6 +433,8 @@ namespace DrariLix.Tests
                 Assert.Contains("Se eliminó el cargo", Joined(cancelled));
                 Assert.False(Ctrl.GetEnvioByIdEnvio(ticket).Enabled);
                 Assert.Equal(0m, LedgerAmount(1, ticket));
+                Select(form, documented);
+                Assert.Contains("cancelado exitosamente", Joined(Dialogs.Run(() => App.Click(form, "btnCancelarEnvio_Click"), DialogResult.OK)));
 
                 // restored: the charge is again the documented public price
                 App.Field<CheckBox>(form, "cbMostrarCancelados").Checked = true;

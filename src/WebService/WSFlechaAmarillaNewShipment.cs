@@ -75,6 +75,8 @@ namespace DrariLix.WebService
             Label label = new Label();
             try
             {
+                if (shipment.Packages.Count == 0)
+                    shipment.Packages = ctrlShipment.GetDetallePaquetesByIdEnvio(shipment.ShipmentId);
                 Label image = utilShipmentLabel.ObtenerEtiquetaDelEnvio(trackingNumber, DrawLabelFormat(shipment, trackingNumber, carrierName), true, shipment.ShipmentId, labelOutputFormat);
                 label = utilShipmentLabel.ObtenerEtiquetaCombinada(new List<Label>() { image }, trackingNumber, shipment.ShipmentId, labelOutputFormat);
                 label.IsSuccessful = true;

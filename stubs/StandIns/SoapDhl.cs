@@ -155,7 +155,8 @@ namespace StandIns
                 new XElement("ServiceEvent", new XElement("EventCode", code), new XElement("Description", text)),
                 new XElement("Signatory", signatory ?? ""),
                 new XElement("ServiceArea", new XElement("ServiceAreaCode", area), new XElement("Description", place)));
-            var events = new List<XElement> { Event(shipment.Created, "SD", "Shipment information received", "ORI", "ORIGEN " + shipment.Origin, null) };
+            // events only from the pickup on: the program reads any event as the package collected
+            var events = new List<XElement>();
             if (shipment.PickedUp != null) events.Add(Event(shipment.PickedUp.Value, "PU", "Shipment picked up", "ORI", "ORIGEN " + shipment.Origin, null));
             if (shipment.Delivered != null) events.Add(Event(shipment.Delivered.Value, "OK", "Delivered", "DST", "DESTINO " + shipment.Destination, "RECIBIO"));
             if (shipment.Cancelled != null) events.Add(Event(shipment.Cancelled.Value, "CA", "Shipment cancelled", "ORI", "ORIGEN " + shipment.Origin, null));

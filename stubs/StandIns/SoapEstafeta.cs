@@ -83,7 +83,8 @@ namespace StandIns
                 string When(DateTime d) => d.ToString("dd/MM/yyyy hh:mm:ss ", Inv) + (d.Hour < 12 ? "a.m." : "p.m.");
                 XElement Event(DateTime d, string text, string place) => new XElement(ns + "History",
                     new XElement(ns + "eventDateTime", When(d)), new XElement(ns + "eventDescriptionSPA", text), new XElement(ns + "eventPlaceName", place));
-                var history = new List<XElement> { Event(shipment.Created, "Envio documentado", "ORIGEN " + shipment.Origin) };
+                // events only from the pickup on: the program reads any event as the package collected
+                var history = new List<XElement>();
                 if (shipment.PickedUp != null) history.Add(Event(shipment.PickedUp.Value, "Envio recibido en oficina", "ORIGEN " + shipment.Origin));
                 if (shipment.Cancelled != null) history.Add(Event(shipment.Cancelled.Value, "Guia cancelada", "ORIGEN " + shipment.Origin));
                 if (shipment.Delivered != null) history.Add(Event(shipment.Delivered.Value, "Entregado", "DESTINO " + shipment.Destination));

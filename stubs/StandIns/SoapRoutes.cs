@@ -10,7 +10,8 @@
 // - Blank credentials are refused.
 // - Prices grow with the billable weight (the greater of the real weight and length*width*height/5000) and with the
 //   distance between the first two digits of the zip codes.
-// - Tracking numbers come from Store; tracking reports what was done to them (created, picked up, delivered, cancelled).
+// - Tracking numbers come from Store; tracking reports what was done to them (picked up, delivered,
+//   cancelled; Obritor also created).
 using System.Globalization;
 using System.Net;
 using System.Text;

@@ -241,7 +241,7 @@ namespace DrariLix.Boundaries.EnviosBoundary
         private int GetIdFromText(string text)
         {
             int id;
-            if (string.IsNullOrWhiteSpace(text) || text.IndexOf("-") <= 0 || !int.TryParse(text.Substring(0, text.IndexOf("-")).Trim(), out id))
+            if (string.IsNullOrWhiteSpace(text) || text.IndexOf(" - ") <= 0 || !int.TryParse(text.Substring(0, text.IndexOf(" - ")).Trim(), out id))
             {
                 return 0;
             }
