@@ -4,8 +4,7 @@ set -e
 cd "$(dirname "$0")"
 export DEBIAN_FRONTEND=noninteractive
 need=""
-# xdg-utils and mupdf: Mono hands the labels and documents that the program opens to xdg-open
-for p in mono-complete libgdiplus xvfb xauth mariadb-server xdg-utils mupdf; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+for p in mono-complete libgdiplus xvfb xauth mariadb-server; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 [ -n "$need" ] && { apt-get update -qq; apt-get install -y -qq $need >/dev/null; }
 bash db/start.sh
 mysql -uroot -e "USE bd_drarilix" 2>/dev/null || bash db/load.sh bd_drarilix
