@@ -92,7 +92,7 @@ namespace DrariLix.Tests
 
         // The waybill that the carrier's new-shipment class makes (and stores) for the ticket;
         // change lets the carrier be told other figures than the stored ones.
-        static string Waybill(long ticket, int carrierId, Action<Package> change = null)
+        internal static string Waybill(long ticket, int carrierId, Action<Package> change = null)
         {
             Shipment shipment = Load(ticket);
             if (change != null) change(shipment.Packages[0]);
@@ -158,7 +158,7 @@ namespace DrariLix.Tests
             }
         }
 
-        static void CarrierPicksUp(string tracking)
+        internal static void CarrierPicksUp(string tracking)
         {
             Post("/control/pickup?tracking=" + tracking, "");
         }

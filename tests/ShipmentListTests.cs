@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -15,7 +14,6 @@ using DrariLix.Boundaries.Facturacion;
 using DrariLix.Boundaries.Reports;
 using DrariLix.DAL;
 using DrariLix.Models;
-using DrariLix.WebService;
 using MySql.Data.MySqlClient;
 using Xunit;
 using WinLabel = System.Windows.Forms.Label;
@@ -386,36 +384,18 @@ namespace DrariLix.Tests
 
         // ---------- 5. cancel and restore ----------
 
-        // A Paquetexpress or DHL waybill made at the carrier (stand-in) for a stored shipment.
-        static string Waybill(long ticket, int carrierId)
-        {
-            Shipment shipment = Ctrl.GetEnvioByIdEnvio(ticket);
-            shipment.Packages = Ctrl.GetDetallePaquetesByIdEnvio(ticket);
-            Models.Label label = carrierId == _ConstSistema.ID_PROVEEDOR_DHL ? new WSDhlNewShipment().NewShipment(shipment, "", false)
-                : new WSPaquetexpressNewShipment().NewShipment(shipment, "", false);
-            Assert.True(label.IsSuccessful, label.Message);
-            string tracking = PackageOf(ticket).TrackingNumber;
-            Assert.False(string.IsNullOrEmpty(tracking));
-            return tracking;
-        }
-
-        static void CarrierPicksUp(string tracking)
-        {
-            using (HttpClient http = new HttpClient())
-                Assert.True(http.PostAsync("http://127.0.0.1:8099/control/pickup?tracking=" + tracking, new StringContent("")).Result.IsSuccessStatusCode);
-        }
-
         [Fact]
         public void AShipmentIsCancelledUnlessTheCarrierPickedItUpAndIsRestoredWithItsLedgerCharge()
         {
             string tag = Tag("CANCELAR");
             // DHL: any event is the pickup; Paquetexpress: one event at creation
-            long ticket = NewShipment(tag, subaccountId: 1, price: 180m, carrierId: 3, ledger: new AccountStatement());
-            long pickedUp = NewShipment(tag, subaccountId: 1, price: 90m, carrierId: 3, ledger: new AccountStatement());
-            long documented = NewShipment(tag, carrierId: 20);
-            Waybill(ticket, 3);
-            Waybill(documented, 20);
-            CarrierPicksUp(Waybill(pickedUp, 3));
+            int dhl = _ConstSistema.ID_PROVEEDOR_DHL, paquetexpress = _ConstSistema.ID_PROVEEDOR_PAQUETEXPRESS;
+            long ticket = NewShipment(tag, subaccountId: 1, price: 180m, carrierId: dhl, ledger: new AccountStatement());
+            long pickedUp = NewShipment(tag, subaccountId: 1, price: 90m, carrierId: dhl, ledger: new AccountStatement());
+            long documented = NewShipment(tag, carrierId: paquetexpress);
+            CarrierJobsTests.Waybill(ticket, dhl);
+            CarrierJobsTests.Waybill(documented, paquetexpress);
+            CarrierJobsTests.CarrierPicksUp(CarrierJobsTests.Waybill(pickedUp, dhl));
             FrmCMEnvio form = Open("menuListadoDeGuias_Click");
             try
             {
