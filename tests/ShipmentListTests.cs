@@ -251,6 +251,14 @@ namespace DrariLix.Tests
                 Assert.Equal(2, serviceRows.Count);
                 Assert.Contains(serviceRows, r => (string)r.Cells["Número de Rastreo"].Value == "SERVICIO ADICIONAL" && Convert.ToDecimal(r.Cells["Total a Pagar"].Value, CultureInfo.InvariantCulture) == 91m);
                 Assert.Empty(Rows(invoicing, walkIn));
+
+                // an operator's summary hides who sold each shipment, not whether it was cancelled
+                FrmMain main = App.Start("operador", "operador123");
+                App.Click(main, "menuClientesMostrador_Click");
+                FrmCMEnvio asOperator = main.MdiChildren.OfType<FrmCMEnvio>().Last();
+                App.Click(asOperator, "btnBuscar_Click");
+                Assert.False(Grid(asOperator).Columns["Vendedor"].Visible);
+                Assert.True(Grid(asOperator).Columns["Cancelado"].Visible);
             }
             finally { CloseAll(); }
         }

@@ -31,7 +31,7 @@ namespace DrariLix.Boundaries.EnviosBoundary
 {
     public partial class FrmCMEnvio : Form
     {
-        int COLUMNA_VENDEDOR = 12;    // Índice de posición de la columna de usuario en el datagrid
+        int COLUMNA_VENDEDOR = 13;    // Índice de posición de la columna de usuario en el datagrid
 
         CtrlShipment ctrlShipment = new CtrlShipment();
         CtrlSubaccount ctrlSubcuenta = new CtrlSubaccount();
