@@ -19,7 +19,7 @@ namespace DrariLix.DAL
             command.Parameters.AddWithValue("@CreditDays", corporateAccount.CreditDays);
             command.Connection = CtrlBase.GetConnection();
 
-            MySqlCommand commandSelectCorporateAccount = new MySqlCommand("SELECT MAX(CorporateAccountId) AS CorporateAccountId FROM CorporateAccounts");
+            MySqlCommand commandSelectCorporateAccount = new MySqlCommand("SELECT CAST(LAST_INSERT_ID() AS SIGNED) AS CorporateAccountId");
 
             MySqlCommand commandSubaccount = new MySqlCommand("INSERT INTO Subaccounts (CorporateAccountId, ContactId, UserName, Password, Email, PIN, IsMainSubaccount, Enabled) VALUES (@CorporateAccountId, @ContactId, @UserName, @Password, @Email, @PIN, @IsMainSubaccount, @Enabled)");
             MySqlParameter commandSubaccountCorporateAccountId = commandSubaccount.Parameters.Add("@CorporateAccountId", MySqlDbType.Int64);
@@ -31,7 +31,7 @@ namespace DrariLix.DAL
             MySqlParameter commandSubaccountIsMainSubaccount = commandSubaccount.Parameters.Add("@IsMainSubaccount", MySqlDbType.Bit);
             MySqlParameter commandSubaccountEnabled = commandSubaccount.Parameters.Add("@Enabled", MySqlDbType.Bit);
 
-            MySqlCommand commandSelectSubaccount = new MySqlCommand("SELECT MAX(SubaccountId) AS SubaccountId FROM Subaccounts");
+            MySqlCommand commandSelectSubaccount = new MySqlCommand("SELECT CAST(LAST_INSERT_ID() AS SIGNED) AS SubaccountId");
 
             MySqlCommand commandCorporateAccountContact = new MySqlCommand("INSERT INTO CorporateAccountContacts (SubaccountId, ContactId) VALUES (@SubaccountId, @ContactId)");
             MySqlParameter commandCorporateAccountContactSubaccountId = commandCorporateAccountContact.Parameters.Add("@SubaccountId", MySqlDbType.Int64);
