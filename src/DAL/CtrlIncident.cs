@@ -48,10 +48,9 @@ namespace DrariLix.DAL
                 insert.Parameters.AddWithValue("@DueDate", incidencia.DueDate);
                 insert.Parameters.AddWithValue("@IncidentEndDate", incidencia.IncidentEndDate);
 
-                // The new id is taken as the highest IncidentId in the table once the insert has
-                // run. This only gives this insert's id if no other row with a higher id is added
-                // in between.
-                MySqlCommand getIncident=new MySqlCommand("SELECT MAX(IncidentId) AS IncidentId FROM Incidents");
+                // The new id is taken from LAST_INSERT_ID() on the same connection once the insert
+                // has run, so rows added by other connections do not affect it.
+                MySqlCommand getIncident=new MySqlCommand("SELECT LAST_INSERT_ID() AS IncidentId");
                 MySqlTransaction transaction = null;
                 try
                 {
@@ -78,7 +77,7 @@ namespace DrariLix.DAL
                         // The reader must be closed before Commit; the connection cannot run
                         // another command while a reader is open on it.
                         reader.Close();
-                        // An empty table or a NULL MAX would leave the id at 0, which is treated
+                        // A lookup that yields no generated id leaves the id at 0, which is treated
                         // as a failed insert.
                         if (incidentId == 0)
                         {
@@ -425,10 +424,9 @@ namespace DrariLix.DAL
             insert.Parameters.AddWithValue("@Date", incidentNote.Date);
             insert.Parameters.AddWithValue("@CreatedBy", incidentNote.CreatedBy.UserName);
            
-            // Like the incident insert, the new note id is taken as the table's highest
-            // IncidentNoteId. This holds only while no other note is inserted between the insert
-            // and this lookup.
-            MySqlCommand getIncidentNote = new MySqlCommand("SELECT MAX(IncidentNoteId) AS IncidentNoteId FROM IncidentNotes");
+            // Like the incident insert, the new note id is taken from LAST_INSERT_ID() on the
+            // same connection, so notes inserted by other connections do not affect it.
+            MySqlCommand getIncidentNote = new MySqlCommand("SELECT LAST_INSERT_ID() AS IncidentNoteId");
             MySqlTransaction transaction = null;
             try
             {
