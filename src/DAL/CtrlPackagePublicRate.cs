@@ -121,7 +121,7 @@ namespace DrariLix.DAL
                 }
                 reader.Close();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 cmd.Connection.Close();
