@@ -112,6 +112,7 @@ namespace DrariLix.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally
 			{
