@@ -36,10 +36,9 @@ namespace DrariLix.DAL
             command.Parameters.AddWithValue("@Notes", sender.Notes);
             command.Parameters.AddWithValue("@Enabled", sender.Enabled);
 
-            // The new id is taken as the highest SenderId rather than the connection's last insert
-            // id, so a concurrent insert from another client can make this return someone else's
-            // row.
-            MySqlCommand commandId = new MySqlCommand("SELECT MAX(SenderId) AS SenderId FROM Senders");
+            // The new id is taken from the connection's last insert id, so inserts from other
+            // clients do not affect it.
+            MySqlCommand commandId = new MySqlCommand("SELECT LAST_INSERT_ID() AS SenderId");
             MySqlTransaction transaccion = null;
             try
             {
@@ -61,7 +60,7 @@ namespace DrariLix.DAL
                         or.Id = dr.GetInt64(0);
                     }
                     dr.Close();
-                    // An empty table or a NULL MAX gives Id 0, which is treated as a failure.
+                    // A missing or zero last insert id gives Id 0, which is treated as a failure.
                     if (or.Id == 0) { throw new Exception(); }
                 }
                 transaccion.Commit();
