@@ -63,11 +63,9 @@ namespace DrariLix.DAL
             insertRecipient.Parameters.AddWithValue("@Notes", shipment.Recipient.Notes);
             insertRecipient.Parameters.AddWithValue("@Enabled", shipment.Recipient.Enabled);
 
-            // SenderId and RecipientId come from MAX() over the whole table rather than from the
-            // rows just inserted, so this relies on no other session adding a sender or recipient
-            // between those inserts and this one. The @SenderId and @RecipientId parameters are
-            // bound but never referenced by the SQL text.
-            MySqlCommand insertShipment = new MySqlCommand("INSERT INTO Shipments (SubaccountId,UserName,SenderId,RecipientId,ShipmentDate,TotalAmount,PaidAmount,MethodOfPayment,HasInvoiceIssued,Notes,Enabled) VALUES (@SubaccountId,@UserName,(SELECT MAX(SenderId) AS SenderId FROM Senders),(SELECT MAX(RecipientId) AS RecipientId FROM Recipients),@ShipmentDate,@TotalAmount,@PaidAmount,@MethodOfPayment,@HasInvoiceIssued,@Notes,@Enabled)");
+            // SenderId and RecipientId are set from the rows just inserted by this command's
+            // sender and recipient inserts, before the shipment insert runs.
+            MySqlCommand insertShipment = new MySqlCommand("INSERT INTO Shipments (SubaccountId,UserName,SenderId,RecipientId,ShipmentDate,TotalAmount,PaidAmount,MethodOfPayment,HasInvoiceIssued,Notes,Enabled) VALUES (@SubaccountId,@UserName,@SenderId,@RecipientId,@ShipmentDate,@TotalAmount,@PaidAmount,@MethodOfPayment,@HasInvoiceIssued,@Notes,@Enabled)");
             insertShipment.Parameters.AddWithValue("@SubaccountId", shipment.Subaccount.SubaccountId);
             insertShipment.Parameters.AddWithValue("@UserName", shipment.User.UserName);
             insertShipment.Parameters.AddWithValue("@SenderId", shipment.Sender.Id);
@@ -80,10 +78,9 @@ namespace DrariLix.DAL
             insertShipment.Parameters.AddWithValue("@Notes", shipment.Notes);
             insertShipment.Parameters.AddWithValue("@Enabled", shipment.Enabled);
 
-            // The new shipment key is read back as the highest ShipmentId in the table, so this
-            // returns the row inserted above only when no other session has inserted a shipment in
-            // between.
-            MySqlCommand getIdShipment = new MySqlCommand("SELECT MAX(ShipmentId) AS ShipmentId FROM Shipments");
+            // The new shipment key is read back as the last auto-increment value generated on this
+            // connection, which is the row inserted above.
+            MySqlCommand getIdShipment = new MySqlCommand("SELECT CAST(LAST_INSERT_ID() AS SIGNED) AS ShipmentId");
 
             MySqlCommand insertValueAddedService = new MySqlCommand("INSERT INTO ValueAddedServices (ShipmentId,ServiceId,CarrierId,Quantity,PurchasePrice,PublicPrice,Discount,TaxRate) VALUES (@ShipmentId,@ServiceId,@CarrierId,@Quantity,@PurchasePrice,@PublicPrice,@Discount,@TaxRate)");
             // Parameters for the repeated inserts are created once and reassigned for each item in
@@ -136,9 +133,9 @@ namespace DrariLix.DAL
             var ccDutiesPaymentType = insertCustomsClearance.Parameters.Add("@DutiesPaymentType", MySqlDbType.VarChar);
             var ccDutiesPaymentAccountNumber = insertCustomsClearance.Parameters.Add("@DutiesPaymentAccountNumber", MySqlDbType.VarChar);
 
-            // The new customs clearance key is read the same way, as the table maximum, and it
-            // carries the same dependence on no concurrent inserts.
-            MySqlCommand getIdCustomsClearance = new MySqlCommand("SELECT MAX(CustomsClearanceId) AS CustomsClearanceId FROM CustomsClearances");
+            // The new customs clearance key is read back the same way, as the last auto-increment
+            // value generated on this connection.
+            MySqlCommand getIdCustomsClearance = new MySqlCommand("SELECT CAST(LAST_INSERT_ID() AS SIGNED) AS CustomsClearanceId");
 
             MySqlCommand insertCustomsBroker = new MySqlCommand("INSERT INTO CustomsClearanceBrokers (CustomsClearanceId,ContactName,Company,TaxpayerId,StreetLine1,StreetLine2,ZipCode,City,County,State,Country,Phone,Email) VALUES (@CustomsClearanceId,@ContactName,@Company,@TaxpayerId,@StreetLine1,@StreetLine2,@ZipCode,@City,@County,@State,@Country,@Phone,@Email)");
             var cbCustomsClearanceId = insertCustomsBroker.Parameters.Add("@CustomsClearanceId", MySqlDbType.Int64);
@@ -227,6 +224,7 @@ namespace DrariLix.DAL
             {
                 insertSender.Transaction = transaction;
                 insertRecipient.Transaction = transaction;
+                insertShipment.Transaction = transaction;
                 getIdShipment.Transaction = transaction;
                 insertValueAddedService.Transaction = transaction;
                 insertPackage.Transaction = transaction;
@@ -251,8 +249,10 @@ namespace DrariLix.DAL
                     throw new Exception();
                 }
 
-                // The sender and recipient must be inserted before this statement, because its
-                // subqueries read their keys back from those tables.
+                // The sender and recipient must be inserted before this statement, because it
+                // takes their generated keys.
+                insertShipment.Parameters["@SenderId"].Value = insertSender.LastInsertedId;
+                insertShipment.Parameters["@RecipientId"].Value = insertRecipient.LastInsertedId;
                 result.IsSuccessful = insertShipment.ExecuteNonQuery() == 1 ? true : false;
                 if (!result.IsSuccessful)
                 {
@@ -267,7 +267,7 @@ namespace DrariLix.DAL
                     }
                 }
                 // The transaction has already inserted a shipment at this point, so
-                // MAX(ShipmentId) can only be 0 if the read returned no row. This check turns that
+                // LAST_INSERT_ID() can only be 0 if the read returned no row. This check turns that
                 // case into a rollback rather than letting child rows be inserted under ShipmentId
                 // 0.
                 if (result.Id == 0)
