@@ -451,6 +451,7 @@ namespace DrariLix.DAL
             }
             catch (Exception exc)
             {
+                detallePaquete = null;
             }
             finally
             {
@@ -546,6 +547,7 @@ namespace DrariLix.DAL
             }
             catch (Exception exc)
             {
+                detallePaquete = null;
             }
             finally
             {
