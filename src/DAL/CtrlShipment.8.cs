@@ -20,8 +20,7 @@ namespace DrariLix.DAL
         public List<Models.Shipment> GetShipmentsSummaryByBillId(long billId)
         {
             // Returns one Shipment per row of shipmentsofbills for the bill; on any failure the
-            // exception is swallowed and the list holds only the rows read before it, so an empty
-            // list can mean either no shipments or an error.
+            // exception is passed on to the caller after the connection is closed.
             List<Models.Shipment> shipments = new List<Models.Shipment>();
             //Consulta para obtener el listado de envíos vinculados con un id de factura
             MySqlCommand mySqlCommand = new MySqlCommand("SELECT E.ShipmentId, E.UserName, E.SenderId, E.RecipientId, E.ShipmentDate, (IFNULL(P.SumOfPackagesPublicPrice, 0) + IFNULL(V.SumOfServicesPublicPrice, 0)) as TotalAmount, E.PaidAmount, E.MethodOfPayment, E.HasInvoiceIssued, E.Notes, E.Enabled, S.SenderId, S.ContactName, S.Company, S.GovernmentId, S.TaxpayerId, S.StreetLine1, S.StreetLine2, S.ZipCode, S.City, S.County, S.State, S.Country, S.Phone1, S.Ext1, S.Phone2, S.Ext2, S.MobilePhone, S.Email, S.Notes, S.Enabled, R.RecipientId, R.ContactName, R.Company, R.StreetLine1, R.StreetLine2, R.ZipCode, R.City, R.County, R.State, R.Country, R.Phone1, R.Ext1, R.Phone2, R.Ext2, R.MobilePhone, R.Email, R.Notes, R.Enabled, E.SubaccountId, SB.TotalAmountBilled, SB.CurrencyBilled, (SELECT COUNT(*) FROM Packages P WHERE P.ShipmentId = E.ShipmentId) Packages FROM shipments E LEFT JOIN(" +
@@ -134,9 +133,9 @@ namespace DrariLix.DAL
             }
             catch (Exception ex)
             {
-                // The message is captured but not reported, so callers cannot tell a failed query
-                // from a bill with no shipments.
+                // The message is captured and the exception is passed on to the caller.
                 string mensajeError = ex.Message;
+                throw;
             }
             finally
             {
@@ -304,9 +303,9 @@ namespace DrariLix.DAL
             }
             catch (Exception ex)
             {
-                // Errors are swallowed as in the other readers; the partial list is still
-                // returned.
+                // Errors are passed on to the caller; no partial list is returned.
                 string mensajeError = ex.Message;
+                throw;
             }
             finally
             {
