@@ -155,7 +155,7 @@ namespace DrariLix.DAL
             }
             catch (Exception)
             {
-                return shipments;
+                throw;
             }
             finally { command.Connection.Close(); }
         }
