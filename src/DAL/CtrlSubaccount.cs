@@ -271,7 +271,7 @@ namespace DrariLix.DAL
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { sub = new Subaccount(); }
             finally { cmd.Connection.Close(); }
 
             return sub;
@@ -305,7 +305,7 @@ namespace DrariLix.DAL
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { sub = new Subaccount(); }
             finally { cmd.Connection.Close(); }
 
             return sub;
