@@ -105,7 +105,7 @@ namespace DrariLix.DAL
             // With SELECT * and GROUP BY, the non-grouped columns come from an arbitrary row of
             // each group. The server may also reject this query under ONLY_FULL_GROUP_BY, in which
             // case the catch returns an empty list.
-            MySql.Data.MySqlClient.MySqlCommand cmdSelect = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM Taxpayeraddresses GROUP BY(TaxpayerId)");
+            MySql.Data.MySqlClient.MySqlCommand cmdSelect = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM TaxpayerAddresses GROUP BY(TaxpayerId)");
 
             cmdSelect.Connection = CtrlBase.GetConnection();
             try
