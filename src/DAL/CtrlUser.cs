@@ -80,7 +80,7 @@ namespace DrariLix.DAL
 			mySqlCommand.Parameters.AddWithValue("@PaternalSurname", user.Empleado.PaternalSurname);
 			mySqlCommand.Parameters.AddWithValue("@MaternalSurname", user.Empleado.MaternalSurname);
 			mySqlCommand.Parameters.AddWithValue("@Enabled", user.Empleado.Enabled);
-			MySql.Data.MySqlClient.MySqlCommand mySqlCommand2 = new MySql.Data.MySqlClient.MySqlCommand(@"SELECT MAX(EmployeeId) AS EmployeeId FROM Employees");
+			MySql.Data.MySqlClient.MySqlCommand mySqlCommand2 = new MySql.Data.MySqlClient.MySqlCommand(@"SELECT LAST_INSERT_ID() AS EmployeeId");
 			MySql.Data.MySqlClient.MySqlCommand mySqlCommand3 = new MySql.Data.MySqlClient.MySqlCommand(@"INSERT INTO Users (UserName,EmployeeId,Password,Role,Enabled) VALUES (@UserName,@EmployeeId,@Password,@Role,@Enabled)");
 			mySqlCommand3.Parameters.AddWithValue("@UserName", user.UserName);
 			MySql.Data.MySqlClient.MySqlParameter mySqlParameter = mySqlCommand3.Parameters.Add("@EmployeeId", MySql.Data.MySqlClient.MySqlDbType.Int32);
