@@ -23,7 +23,7 @@ namespace DrariLix.Models
 
         private String password;
         [Required]
-        [StringLength(15)]
+        [StringLength(32)]
         [Display(Name = "*Contraseña")]
         public String Password
         {
