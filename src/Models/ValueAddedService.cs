@@ -8,9 +8,13 @@ namespace DrariLix.Models
     [DataContract]
     public class ValueAddedService : Service
     {
+        [DataMember]
         public long ValueAddedServiceId { get; set; }
+        [DataMember]
         public long ShipmentId { get; set; }
+        [DataMember]
         public int Quantity { get; set; }
+        [DataMember]
         public decimal Discount { get; set; }
     }
 }
