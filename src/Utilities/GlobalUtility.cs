@@ -26,6 +26,7 @@ namespace DrariLix.Utilities
         public static PackageCarrierPurchaseRate UltimaTarifaProveedor = new PackageCarrierPurchaseRate();
         public static int UltimoIdTarifasMostradorPaquetesRevisado = 0;
         public static decimal UltimoPesoRevisado = 0;
+        private static readonly object CandadoCache = new object();
 
         public static string GetCodigoTipoDeServicio(string proveedor, string tipoDeServicio) {
             Dictionary<string, string> codigosRedpack = new Dictionary<string, string>() {
@@ -502,46 +503,63 @@ namespace DrariLix.Utilities
                 return false;
             }
 
-            if(origen.ZipCode == UltimoCodigoPostalOrigenRevisado &&
-                destino.ZipCode == UltimoCodigoPostalDestinoRevisado) {
-                    return UltimoEsZonaExtendidaRevisado;
+            lock (CandadoCache) {
+                if(origen.ZipCode == UltimoCodigoPostalOrigenRevisado &&
+                    destino.ZipCode == UltimoCodigoPostalDestinoRevisado) {
+                        return UltimoEsZonaExtendidaRevisado;
+                }
             }
 
-            UltimoCodigoPostalOrigenRevisado = origen.ZipCode;
-            UltimoCodigoPostalDestinoRevisado = destino.ZipCode;
-
             WSFedExRate webService = new WSFedExRate();
-            UltimoEsZonaExtendidaRevisado = webService.IsExtendedArea(origen, destino);
+            bool esZonaExtendida = webService.IsExtendedArea(origen, destino);
 
-            return UltimoEsZonaExtendidaRevisado;
+            lock (CandadoCache) {
+                UltimoCodigoPostalOrigenRevisado = origen.ZipCode;
+                UltimoCodigoPostalDestinoRevisado = destino.ZipCode;
+                UltimoEsZonaExtendidaRevisado = esZonaExtendida;
+            }
+
+            return esZonaExtendida;
         }
 
         public static PackagePublicRate GetUltimasTarifasMostradorPaquetesByIdCatServAndPeso(
             int idServicio, decimal peso) {
-            if( idServicio == UltimoIdServicioRevisado && 
-                peso == UltimoPesoRevisado) {
-                return UltimaTarifaMosPaqRevisada;
+            lock (CandadoCache) {
+                if( idServicio == UltimoIdServicioRevisado && 
+                    peso == UltimoPesoRevisado) {
+                    return UltimaTarifaMosPaqRevisada;
+                }
             }
 
-            UltimoIdServicioRevisado = idServicio;
-            UltimoPesoRevisado = peso;
+            PackagePublicRate tarifa = new CtrlPackagePublicRate().GetTarifasMostradorPaquetesByIdCatServAndPeso(idServicio, peso);
 
-            UltimaTarifaMosPaqRevisada = new CtrlPackagePublicRate().GetTarifasMostradorPaquetesByIdCatServAndPeso(idServicio, peso);
-            return UltimaTarifaMosPaqRevisada;
+            lock (CandadoCache) {
+                UltimoIdServicioRevisado = idServicio;
+                UltimoPesoRevisado = peso;
+                UltimaTarifaMosPaqRevisada = tarifa;
+            }
+
+            return tarifa;
         }
 
         public static PackageCarrierPurchaseRate GetUltimasTarifasPPByIdTMPAndIdProv(
             int idTarifasMostradorPaquetes, int carrierId) {
-            if( idTarifasMostradorPaquetes == UltimoIdTarifasMostradorPaquetesRevisado &&
-                carrierId == UltimoIdProveedorRevisado) {
-                return UltimaTarifaProveedor;
+            lock (CandadoCache) {
+                if( idTarifasMostradorPaquetes == UltimoIdTarifasMostradorPaquetesRevisado &&
+                    carrierId == UltimoIdProveedorRevisado) {
+                    return UltimaTarifaProveedor;
+                }
             }
 
-            UltimoIdTarifasMostradorPaquetesRevisado = idTarifasMostradorPaquetes;
-            UltimoIdProveedorRevisado = carrierId;
+            PackageCarrierPurchaseRate tarifa = new CtrlPackageCarrierPurchaseRate().GetTarifasPPByIdTMPAndIdProv(idTarifasMostradorPaquetes, carrierId);
 
-            UltimaTarifaProveedor = new CtrlPackageCarrierPurchaseRate().GetTarifasPPByIdTMPAndIdProv(idTarifasMostradorPaquetes, carrierId);
-            return UltimaTarifaProveedor;
+            lock (CandadoCache) {
+                UltimoIdTarifasMostradorPaquetesRevisado = idTarifasMostradorPaquetes;
+                UltimoIdProveedorRevisado = carrierId;
+                UltimaTarifaProveedor = tarifa;
+            }
+
+            return tarifa;
         }
 
         #region Conversiones
