@@ -18,8 +18,8 @@ namespace DrariLix.WebService.DhlRequest
         /// <summary>
         /// Sends the serialized request XML to the carrier and returns the carrier error as the key
         /// and the parsed reply as the value. T picks both the rewriting rules and the reply type.
-        /// On any exception, or a status other than OK, the key stays null and the value stays a
-        /// fresh T. A quote reply without at least one quoted shipment and one additional-currency
+        /// Exceptions are passed on to the caller. On a status other than OK, the key stays null and
+        /// the value stays a fresh T. A quote reply without at least one quoted shipment and one additional-currency
         /// entry comes back as default(T).
         /// </summary>
         public KeyValuePair<ErrorResponse, T> PostXml<T>(string xml, bool urlWithUtf16 = true) where T : new()
@@ -143,7 +143,7 @@ namespace DrariLix.WebService.DhlRequest
             }
             catch (Exception)
             {
-
+                throw;
             }
             return new KeyValuePair<ErrorResponse, T>(error, response);
         }
