@@ -8,6 +8,7 @@ using DrariLix.Boundaries.EnviosBoundary;
 using DrariLix.Boundaries.Reports;
 using DrariLix.DAL;
 using DrariLix.Models;
+using DrariLix.WebService.Fedex.Rest;
 using Xunit;
 using Label = DrariLix.Models.Label;
 using ModelAction = DrariLix.Models.Action;
@@ -97,6 +98,19 @@ namespace DrariLix.Tests
             long id = SaveShipment(5);
             NoMessage(Generate(id, 5));
             Stored(id, 5);
+
+            // the carrier refuses the second of two guides: the first one, already bought, is stored
+            long split = SaveShipment(5);
+            Shipment shipment = new CtrlShipment().GetEnvioByIdEnvio(split);
+            shipment.Packages = new CtrlShipment().GetDetallePaquetesByIdEnvio(split);
+            shipment.Packages[1].Weight = 80;
+            ShippingLabels labels = new ShippingLabels { Shipment = shipment };
+            foreach (Package package in shipment.Packages)
+                labels.Guias.Add(new Guia { Packages = new List<Package> { package } });
+            Assert.False(new WSFedexNewShipment().GenerarTodasLasGuiasDeFedEx(labels, "PDF TAMAÑO CARTA", false, false).Key.IsSuccessful);
+            List<Package> stored = new CtrlShipment().GetDetallePaquetesByIdEnvio(split);
+            Assert.NotEqual("", stored[0].TrackingNumber);
+            Assert.Equal("", stored[1].TrackingNumber);
         }
 
         [Theory]

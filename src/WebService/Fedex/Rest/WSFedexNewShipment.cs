@@ -80,6 +80,12 @@ namespace DrariLix.WebService.Fedex.Rest
                 else
                 {
                     guiasGeneradasCorrectamente = false;
+                    // Los envíos ya creados conservan sus guías y etiquetas.
+                    for (int posicionPrevia = 0; posicionPrevia < posicionDeLaRemesaActual; posicionPrevia++)
+                    {
+                        ctrlShipment.UpdateInfoGuiasDetallePaquetes(conjuntoDeRemesas.Guias[posicionPrevia].Packages, 5);
+                        ctrlLabel.InsertEtiquetasDeLaGuia(conjuntoDeRemesas.Guias[posicionPrevia].Packages);
+                    }
                     break;
                 }
 
@@ -215,7 +221,7 @@ namespace DrariLix.WebService.Fedex.Rest
             catch (System.Web.Services.Protocols.SoapException ex)
             {
                 resultado.IsSuccessful = false;
-                resultado.Message = resultado.Message + " \n" + ex.Detail.InnerText;
+                resultado.Message = resultado.Message + " \n" + (ex.Detail != null ? ex.Detail.InnerText : ex.Message);
             }
             catch (Exception ex)
             {
@@ -311,7 +317,7 @@ namespace DrariLix.WebService.Fedex.Rest
             catch (System.Web.Services.Protocols.SoapException ex)
             {
                 respuesta = null;
-                resultado.Message = resultado.Message + " \n" + ex.Detail.InnerText;
+                resultado.Message = resultado.Message + " \n" + (ex.Detail != null ? ex.Detail.InnerText : ex.Message);
             }
             catch (Exception ex)
             {
@@ -341,7 +347,7 @@ namespace DrariLix.WebService.Fedex.Rest
             }
             catch (System.Web.Services.Protocols.SoapException ex)
             {
-                Console.WriteLine(ex.Detail.InnerText);
+                Console.WriteLine(ex.Detail != null ? ex.Detail.InnerText : ex.Message);
                 // On any exception the partial list is discarded and null is returned, so the
                 // caller receives null instead of a list.
                 return null;
