@@ -95,6 +95,14 @@ namespace DrariLix.Tests
             Assert.False(label.IsSuccessful);
             Assert.Contains(Unserved, label.Message);
             Assert.Null(shipment.Packages[0].TrackingNumber);
+
+            // one package over the limit: the other gets its guide, and the result says what failed
+            Shipment partly = NewShipment(10, 2, 80);
+            Label merged = new WSAmpmNewShipment().NewShipment(partly, "REF", false);
+            Assert.False(merged.IsSuccessful);
+            Assert.Contains("excede el máximo", merged.Message);
+            Assert.False(string.IsNullOrEmpty(partly.Packages[0].TrackingNumber));
+            Assert.Null(partly.Packages[1].TrackingNumber);
         }
 
         [Fact]

@@ -139,8 +139,14 @@ namespace DrariLix.WebService
 
                         listLabels.Add(shipment.Packages[i].Label);
                     }
-                    else if (labelResult.Key.Object != null)
-                        Console.WriteLine(labelResult.Key.Object);
+                    else
+                    {
+                        shipment.Packages[i].TrackingNumber = wsAmpmNewShipment.guia;
+                        if (labelResult.Key.Object is AmpmErrorResponse labelError)
+                            mergedLabel.Message += labelError.msg;
+                        else if (labelResult.Key.Object != null)
+                            mergedLabel.Message += labelResult.Key.Object.ToString();
+                    }
                 }
                 else if (newShipmentResult.Key.Object != null)
                 {
@@ -151,7 +157,10 @@ namespace DrariLix.WebService
             //Unir las etiquetas
             if (firstLabel && listLabels.Count > 0)
             {
+                string errorMessages = mergedLabel.Message;
                 mergedLabel = utilShipmentLabel.ObtenerEtiquetaCombinada(listLabels, listLabels[0].TrackingNumber, listLabels[0].ShipmentId, labelOutputFormat);
+                if (!string.IsNullOrEmpty(errorMessages))
+                    mergedLabel.Message += errorMessages;
                 mergedLabel.IsMainMergedFile = true;
                 shipment.Packages.First().Label = mergedLabel;
 
@@ -163,8 +172,11 @@ namespace DrariLix.WebService
                     utilShipmentLabel.MostrarEtiqueta(mergedLabel.FileName, mergedLabel.FileBytes, 2);
 
                 //Estableciendo resultado
-                mergedLabel.IsSuccessful = true;
+                mergedLabel.IsSuccessful = listLabels.Count == shipment.Packages.Count;
             }
+            else if (shipment.Packages.Exists(p => !string.IsNullOrEmpty(p.TrackingNumber)))
+                //Guardando en BD las guías creadas sin etiqueta
+                ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 2);
 
             return mergedLabel;
         }
