@@ -57,8 +57,8 @@ namespace DrariLix.WebService
                 return result;
             }
 
-            // The first non-blank reference is kept in the field, so later calls on the same
-            // instance reuse it instead of their own reference.
+            // A blank field takes this call's reference only while the request is built.
+            string fieldReference = REFERENCE;
             if(string.IsNullOrWhiteSpace(REFERENCE))
             {
                 REFERENCE = reference;
@@ -76,7 +76,15 @@ namespace DrariLix.WebService
                 shipment.Recipient.Company = shipment.Recipient.ContactName;
             }
             // Send Request
-            ShipmentRequest shipmentRequest = GetShipmentRequest(shipment);
+            ShipmentRequest shipmentRequest;
+            try
+            {
+                shipmentRequest = GetShipmentRequest(shipment);
+            }
+            finally
+            {
+                REFERENCE = fieldReference;
+            }
             string xmlRequest = XmlUtility.ConvertObjectToXml(shipmentRequest);
             var dhlResult = dhlGenericRequest.PostXml<ShipmentResponse>(xmlRequest, true);
             // Validate Response
@@ -85,6 +93,11 @@ namespace DrariLix.WebService
                 UtilShipmentLabel utilShipmentLabel = new UtilShipmentLabel();
                 byte[] image = Convert.FromBase64String(dhlResult.Value.LabelImage.OutputImage);
                 image = ConvertZplToPdf(image);
+                if (image == null)
+                {
+                    result.Message = "No se ha podido convertir la etiqueta generada a PDF.";
+                    return result;
+                }
                 for (int i = 0; i < shipment.Packages.Count; i++)
                 {
                     // All packages share the single air waybill number and the same PDF label.
