@@ -40,7 +40,7 @@ namespace DrariLix.WebService
 
             Uri requestUri = new Uri(baseUrl);
             
-            var httpClient = new HttpClient();
+            using var httpClient = new HttpClient();
             httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(CONTENT_TYPE));
             httpClient.DefaultRequestHeaders.Host = requestUri.Host;
 
@@ -55,10 +55,10 @@ namespace DrariLix.WebService
             HttpContent content = new StringContent(new StreamReader(ms).ReadToEnd(), System.Text.Encoding.UTF8, CONTENT_TYPE);
 
             //In this case we will use the HttpClient class to perform a POST request, sending the HttpContent instance.
-            HttpResponseMessage response = await httpClient.PostAsync(requestUri, content);
+            using HttpResponseMessage response = await httpClient.PostAsync(requestUri, content);
             
             // On failure, only the tracking result type gets status details. Every other type
-            // comes back as a new T().
+            // raises an HttpRequestException.
             if (response.IsSuccessStatusCode)
             {
                 //The response message we will be a JSON that we must deserialize.
@@ -76,6 +76,10 @@ namespace DrariLix.WebService
                 // This deserializes errorResult.ToString(), so it only works if that type's
                 // ToString returns JSON.
                 result = JsonConvert.DeserializeObject<T>(errorResult.ToString());
+            }
+            else
+            {
+                response.EnsureSuccessStatusCode();
             }
 
             return result;
