@@ -19,8 +19,7 @@ namespace DrariLix.WebService
     {
         /// <summary>
         /// These sender defaults are instance fields, not constants, because NewShipment may
-        /// overwrite them. After that, later calls on the same instance keep the overwritten
-        /// values.
+        /// overwrite them. NewShipment sets them back to these values when no override applies.
         /// </summary>
         string DEFAULT_SENDER_CORPORATE_NAME = "FENBEVEL TECHNOLOGIES";
         string DEFAULT_SENDER_CONTACT_NAME = "FENBEVEL TECHNOLOGIES";
@@ -59,6 +58,12 @@ namespace DrariLix.WebService
                 DEFAULT_SENDER_CORPORATE_NAME = shipment.Sender.Company;
                 DEFAULT_SENDER_CONTACT_NAME = shipment.Sender.ContactName;
                 DEFAULT_SENDER_PHONE = shipment.Sender.Phone1;
+            }
+            else
+            {
+                DEFAULT_SENDER_CORPORATE_NAME = "FENBEVEL TECHNOLOGIES";
+                DEFAULT_SENDER_CONTACT_NAME = "FENBEVEL TECHNOLOGIES";
+                DEFAULT_SENDER_PHONE = "5550100199";
             }
 
             // First() throws when Packages is empty. This call is outside any try block, so the
