@@ -231,11 +231,12 @@ namespace DrariLix.WebService
 
                     // Asks the quoting service for the same service name and parses its estimated
                     // date. Spanish "a.m."/"p.m." markers are rewritten because the invariant
-                    // culture only reads "AM"/"PM". A failed parse leaves date at
-                    // DateTime.MinValue rather than the six-day default.
-                    DateTime.TryParseExact(new WSEstafetaQuoting().GetAvailableServices(s).
+                    // culture only reads "AM"/"PM". A failed parse keeps the six-day default.
+                    DateTime quotedDate;
+                    if (DateTime.TryParseExact(new WSEstafetaQuoting().GetAvailableServices(s).
                         Where(ser => ser.ServiceName == package.Service.ServiceName).First().EstimatedDeliveryDate.
-                    Replace("p.m.", "PM").Replace("a.m.", "AM"), "dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
+                    Replace("p.m.", "PM").Replace("p. m.", "PM").Replace("a.m.", "AM").Replace("a. m.", "AM"), "dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out quotedDate))
+                        date = quotedDate;
                 }
                 catch (Exception ex)
                 {
@@ -255,8 +256,8 @@ namespace DrariLix.WebService
                 if (infoRastreoProveedor.deliveryData.deliveryDateTime != null)
                 {
                     DateTime deliveryDateTime;
-                    DateTime.TryParseExact(infoRastreoProveedor.deliveryData.deliveryDateTime.Replace("p.m.", "PM").
-                        Replace("a.m.", "AM"), "dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out deliveryDateTime);
+                    DateTime.TryParseExact(infoRastreoProveedor.deliveryData.deliveryDateTime.Replace("p.m.", "PM").Replace("p. m.", "PM").
+                        Replace("a.m.", "AM").Replace("a. m.", "AM"), "dd/MM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out deliveryDateTime);
 
                     package.DeliveryDate = deliveryDateTime;
                 }
