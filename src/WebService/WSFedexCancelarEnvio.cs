@@ -45,9 +45,9 @@ namespace DrariLix.WebService
             }
             catch (SoapException e)
             {
-                // Detail may be null for some SOAP faults, which would throw from inside this
-                // handler.
-                Console.WriteLine(e.Detail.InnerText);
+                // Detail may be null for some SOAP faults, in which case the message is printed
+                // instead.
+                Console.WriteLine(e.Detail != null ? e.Detail.InnerText : e.Message);
             }
             catch (Exception e)
             {
