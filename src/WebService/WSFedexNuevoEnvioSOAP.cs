@@ -188,9 +188,9 @@ namespace DrariLix.WebService
             catch (System.Web.Services.Protocols.SoapException exception)
             {
                 operacion.IsSuccessful = false;
-                // SoapException.Detail is an XmlNode and can be null, in which case reading
-                // InnerText throws inside this catch.
-                operacion.Message = operacion.Message + " \n" + exception.Detail.InnerText;
+                // SoapException.Detail is an XmlNode and can be null, in which case the exception
+                // message is used instead.
+                operacion.Message = operacion.Message + " \n" + (exception.Detail != null ? exception.Detail.InnerText : exception.Message);
             }
             catch (Exception exception)
             {
@@ -284,7 +284,7 @@ namespace DrariLix.WebService
             {
                 remesaModificada = null;
 
-                operacion.Message = operacion.Message + " \n" + exception.Detail.InnerText;
+                operacion.Message = operacion.Message + " \n" + (exception.Detail != null ? exception.Detail.InnerText : exception.Message);
 
             }
             catch (Exception exception)
@@ -322,7 +322,7 @@ namespace DrariLix.WebService
             }
             catch (System.Web.Services.Protocols.SoapException exception)
             {
-                Console.WriteLine(exception.Detail.InnerText);
+                Console.WriteLine(exception.Detail != null ? exception.Detail.InnerText : exception.Message);
 
                 return null;
             }
