@@ -56,10 +56,14 @@ namespace DrariLix.WebService
             }
             catch (SoapException e)
             {
-                System.Console.WriteLine(e.Detail.InnerText);
+                result.IsSuccessful = false;
+                availableServices.Clear();
+                System.Console.WriteLine(e.Detail != null ? e.Detail.InnerText : e.Message);
             }
             catch (Exception e)
             {
+                result.IsSuccessful = false;
+                availableServices.Clear();
                 System.Console.WriteLine(e.Message);
             }
             return new KeyValuePair<OperationResult, List<Service>>(result, availableServices);
@@ -382,6 +386,8 @@ namespace DrariLix.WebService
         /// </summary>
         private void ShowNotifications(RateReply reply)
         {
+            // A reply without notifications has nothing to show; its rates stand.
+            if (reply.Notifications == null) return;
             Console.WriteLine("Notifications");
             for (int i = 0; i < reply.Notifications.Length; i++)
             {
