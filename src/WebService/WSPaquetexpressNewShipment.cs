@@ -124,11 +124,11 @@ namespace DrariLix.WebService
             //Validacion de OCURRE
             string ocurreVal = "OCURRE";
             // EAD is left out when any recipient name or street field contains "OCURRE" in any
-            // case; these fields must be non-null or ToUpper throws.
+            // case; the contact name and first street line must be non-null or ToUpper throws.
             if (!shipment.Recipient.ContactName.ToUpper().Contains(ocurreVal) &&
-                !shipment.Recipient.Company.ToUpper().Contains(ocurreVal) && 
+                !(shipment.Recipient.Company ?? "").ToUpper().Contains(ocurreVal) && 
                 !shipment.Recipient.StreetLine1.ToUpper().Contains(ocurreVal) && 
-                !shipment.Recipient.StreetLine2.ToUpper().Contains(ocurreVal))
+                !(shipment.Recipient.StreetLine2 ?? "").ToUpper().Contains(ocurreVal))
             {
                 data.listSrvcItemDTO.Add(listSrvcItemDTOMisegura);
             }
