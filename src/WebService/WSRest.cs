@@ -30,6 +30,8 @@ namespace DrariLix.WebService
         {
             T objResult = new T();
             OperationResult operationResult = new OperationResult();
+            HttpClient httpClient = null;
+            HttpResponseMessage response = null;
 
             try
             {
@@ -54,7 +56,7 @@ namespace DrariLix.WebService
                 }                
 
                 var uri = new Uri(url);
-                var httpClient = new HttpClient();
+                httpClient = new HttpClient();
                 if (useAuthorization)
                 {
                     httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(authorizationScheme, authorizationParameter);
@@ -64,7 +66,7 @@ namespace DrariLix.WebService
 
                 // Blocking on .Result makes this a synchronous call; any network fault ends in the
                 // catch below.
-                var response = httpClient.GetAsync(uri).Result;
+                response = httpClient.GetAsync(uri).Result;
 
                 operationResult.IsSuccessful = response.IsSuccessStatusCode;
                 // The numeric HTTP status is kept in Id, e.g. 404; in the catch, Id holds the
@@ -93,6 +95,17 @@ namespace DrariLix.WebService
                 operationResult.Id = ex.HResult;
                 operationResult.Message = ex.Message;
             }
+            finally
+            {
+                if (response != null)
+                {
+                    response.Dispose();
+                }
+                if (httpClient != null)
+                {
+                    httpClient.Dispose();
+                }
+            }
             // Callers must check Key.IsSuccessful; Value is a default instance whenever the call
             // failed.
             return new KeyValuePair<OperationResult, T>(operationResult, objResult);
@@ -119,10 +132,12 @@ namespace DrariLix.WebService
             T objResult = new T();
             E objResultError = new E();
             OperationResult operationResult = new OperationResult();
+            HttpClient httpClient = null;
+            HttpResponseMessage response = null;
             try
             {
                 var uri = new Uri(baseUrl + action);
-                var httpClient = new HttpClient();
+                httpClient = new HttpClient();
                 // 250 seconds, well above HttpClient's 100-second default.
                 httpClient.Timeout = new TimeSpan(0, 0, 250);
                 if (isBasicAuthentication)
@@ -154,7 +169,7 @@ namespace DrariLix.WebService
 
                 var stringContent = new StringContent(stringBody, System.Text.Encoding.UTF8, CONTENT_TYPE);
 
-                HttpResponseMessage response = null;
+                response = null;
                 // The same body goes out as PUT when putMethod is true, otherwise POST.
                 if (putMethod)
                 {
@@ -217,6 +232,17 @@ namespace DrariLix.WebService
                 operationResult.IsSuccessful = false;
                 operationResult.Id = ex.HResult;
                 operationResult.Message = ex.Message;
+            }
+            finally
+            {
+                if (response != null)
+                {
+                    response.Dispose();
+                }
+                if (httpClient != null)
+                {
+                    httpClient.Dispose();
+                }
             }
             return new KeyValuePair<OperationResult, T>(operationResult, objResult);
         }
