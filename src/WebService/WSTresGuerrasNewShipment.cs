@@ -50,7 +50,7 @@ namespace DrariLix.WebService
             {
                 // An HTTP success can still carry an error text in the body, so a blank error
                 // field is what marks the shipment as created.
-                if (string.IsNullOrEmpty(response.Value?.error))
+                if (response.Value != null && string.IsNullOrEmpty(response.Value.error))
                 {
                     // The carrier returns one tracking number and one label for the whole
                     // shipment, so every package gets the same number and the same first label.
