@@ -43,7 +43,7 @@ namespace DrariLix.WebService
                     )
                 );
 
-            if (response.Key.IsSuccessful)
+            if (response.Key.IsSuccessful && response.Value != null && string.IsNullOrEmpty(response.Value.error))
             {
                 TresGuerrasQuotingResponse quotingResponse = response.Value;
                 CtrlService ctrlService = new CtrlService();
