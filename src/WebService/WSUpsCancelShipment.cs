@@ -59,7 +59,7 @@ namespace DrariLix.WebService
             catch (System.Web.Services.Protocols.SoapException ex)
             {
                 // A SOAP fault carries the courier's error text in its detail node.
-                opResult.Message = ex.Detail.InnerText;
+                opResult.Message = ex.Detail != null ? ex.Detail.InnerText : ex.Message;
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
