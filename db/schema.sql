@@ -14,7 +14,7 @@
 --   * GetInt32 -> INT, GetInt64 -> BIGINT, GetInt16 -> SMALLINT, GetDecimal -> DECIMAL(18,4),
 --     GetDouble -> DOUBLE, GetBoolean -> TINYINT(1), GetDateTime -> DATETIME (DATE where the
 --     parameter is bound as Date), GetTimeSpan -> TIME, byte[] -> LONGBLOB;
---   * ids are AUTO_INCREMENT primary keys: the code takes new ids with SELECT MAX(id) after the
+--   * ids are AUTO_INCREMENT primary keys: the code reads new ids with LAST_INSERT_ID() after the
 --     INSERT and never supplies them;
 --   * tables read with SELECT * (or alias.*) by ordinal keep exactly the column order the
 --     readers expect (marked "ordinal order" below);

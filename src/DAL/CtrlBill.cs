@@ -42,10 +42,9 @@ namespace DrariLix.DAL
             sqlCommand.Parameters.AddWithValue("@IsInDispute", bill.IsInDispute);
             sqlCommand.Parameters.AddWithValue("@Notes", bill.Notes);
 
-            // The new BillId is taken as the largest BillId in the table, read on the same
-            // connection and inside the same transaction as the INSERT. This relies on that
-            // largest value being the row just written.
-            MySqlCommand cmdGetBillId = new MySqlCommand("SELECT MAX(BillId) AS BillId FROM Bills");
+            // The new BillId is the last auto-increment value generated on this connection, read
+            // inside the same transaction as the INSERT.
+            MySqlCommand cmdGetBillId = new MySqlCommand("SELECT CAST(LAST_INSERT_ID() AS SIGNED) AS BillId");
 
             MySqlCommand cmdBillingRelationship = new MySqlCommand("INSERT INTO BillingRelationships (BillId, RelatesToBillId) VALUES ( @BillId, @RelatesToBillId)");
             MySqlParameter br_BillId = cmdBillingRelationship.Parameters.Add("@BillId", MySqlDbType.Int64);

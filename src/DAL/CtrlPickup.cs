@@ -32,9 +32,9 @@ namespace DrariLix.DAL
             comando.Parameters.AddWithValue("@CourierNotes", recoleccion.CourierNotes);
             comando.Parameters.AddWithValue("@Status", recoleccion.Status);
 
-            // The new id is taken as the highest PickupId present, read on the same connection
+            // The new id is the last auto-increment value generated on this connection, read
             // straight after the insert.
-            MySqlCommand cmdPickupId = new MySqlCommand("SELECT MAX(PickupId) AS PickupId FROM Pickups");
+            MySqlCommand cmdPickupId = new MySqlCommand("SELECT CAST(LAST_INSERT_ID() AS SIGNED) AS PickupId");
 
             comando.Connection = CtrlBase.GetConnection();
             // The connection is opened outside the try block. An open failure therefore throws to
