@@ -127,8 +127,12 @@ namespace DrariLix.WebService
 
                         listLabels.Add(shipment.Packages[i].Label);
                     }
-                    else if (guideResult.Key.Object != null)
-                        Console.WriteLine(((_99ErrorResponse)guideResult.Key.Object).message);
+                    else
+                    {
+                        shipment.Packages[i].TrackingNumber = _99MinutosLabel.message.FirstOrDefault().reason.counter.ToString();
+                        if (guideResult.Key.Object != null)
+                            mergedLabel.Message += ((_99ErrorResponse)guideResult.Key.Object).message;
+                    }
                 }
                 else if (newShipmentResult.Key.Object != null)
                     Console.WriteLine(((_99ErrorResponse)newShipmentResult.Key.Object).message);
@@ -136,7 +140,10 @@ namespace DrariLix.WebService
             //Unir las etiquetas
             if (firstLabel && listLabels.Count > 0)
             {
+                string errorMessages = mergedLabel.Message;
                 mergedLabel = utilShipmentLabel.ObtenerEtiquetaCombinada(listLabels, listLabels[0].TrackingNumber, listLabels[0].ShipmentId, labelOutputFormat);
+                if (!string.IsNullOrEmpty(errorMessages))
+                    mergedLabel.Message += errorMessages;
                 mergedLabel.IsMainMergedFile = true;
                 shipment.Packages[0].Label = mergedLabel;
 
@@ -148,8 +155,11 @@ namespace DrariLix.WebService
                     utilShipmentLabel.MostrarEtiqueta(mergedLabel.FileName, mergedLabel.FileBytes, 25);
 
                 //Estableciendo resultado
-                mergedLabel.IsSuccessful = true;
+                mergedLabel.IsSuccessful = listLabels.Count == shipment.Packages.Count;
             }
+            else if (shipment.Packages.Exists(p => !string.IsNullOrEmpty(p.TrackingNumber)))
+                //Guardando en BD las guías creadas sin etiqueta
+                ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 25);
 
             return mergedLabel;
         }
