@@ -317,6 +317,12 @@ namespace DrariLix.WebService
 
                 label.IsSuccessful = true;
             }
+            else if (labels.Count > 0) // The groups documented before the failure keep their guides and labels
+            {
+                List<Package> documentedPackages = shipment.Packages.Take(contador).ToList();
+                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(documentedPackages, 7))
+                    ctrlLabel.InsertEtiquetasDeLaGuia(documentedPackages);
+            }
 
             #endregion
 
