@@ -277,7 +277,7 @@ namespace DrariLix.WebService
             {
                 // Exceptions leave the result unsuccessful. Any labels already assigned to
                 // packages stay on the shipment object.
-                lblResult.Message = ex.Detail.InnerText;
+                lblResult.Message = ex.Detail != null ? ex.Detail.InnerText : ex.Message;
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
