@@ -44,7 +44,7 @@ namespace DrariLix.WebService
 
             try
             {
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 var content = new FormUrlEncodedContent(new Dictionary<string, string>()
                 {
                     { "client_id", GetEstafetaApiKey(scope) },
@@ -53,7 +53,7 @@ namespace DrariLix.WebService
                     { "scope", "execute" }
                 });
 
-                var response = httpClient.PostAsync(new Uri(Settings.Default.EstafetaToken_Url), content).Result;
+                using var response = httpClient.PostAsync(new Uri(Settings.Default.EstafetaToken_Url), content).Result;
                 string responseString = response.Content.ReadAsStringAsync().Result;
                 if (response.IsSuccessStatusCode)
                 {

@@ -31,7 +31,7 @@ namespace DrariLix.WebService.Fedex.Rest
 
             try
             {
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 var content = new FormUrlEncodedContent(new Dictionary<string, string>()
                 {
                     { "grant_type", request.grant_type },
@@ -39,7 +39,7 @@ namespace DrariLix.WebService.Fedex.Rest
                     { "client_secret", request.client_secret }
                 });
 
-                var response = httpClient.PostAsync(new Uri(endpoint + "oauth/token"), content).Result;
+                using var response = httpClient.PostAsync(new Uri(endpoint + "oauth/token"), content).Result;
                 if (response.IsSuccessStatusCode)
                 {
                     var token = JsonConvert.DeserializeObject<FedExAccessTokenResponse>(response.Content.ReadAsStringAsync().Result);
