@@ -8,7 +8,7 @@
 # Connects as root through the local socket (mysql -uroot). If the server does not answer,
 # db/start.sh is run first (it writes the lower_case_table_names=1 / sql_mode settings the code
 # needs and starts mysqld_safe).
-# Note: CtrlShipment.8.cs names bd_drarilix.shipmentsofbills explicitly, so two of its queries
+# Note: CtrlShipment.Bills.cs names bd_drarilix.shipmentsofbills explicitly, so two of its queries
 # always read bd_drarilix, whatever database name is loaded here.
 set -euo pipefail
 

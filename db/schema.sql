@@ -694,7 +694,7 @@ CREATE TABLE corporateaccountsofbills (
   KEY ix_caob_subaccount (SubaccountId)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
--- Referenced as bd_drarilix.shipmentsofbills by CtrlShipment.8.cs.
+-- Referenced as bd_drarilix.shipmentsofbills by CtrlShipment.Bills.cs.
 CREATE TABLE shipmentsofbills (
   ShipmentsOfBillsId BIGINT        NOT NULL AUTO_INCREMENT,
   BillId             BIGINT        NOT NULL DEFAULT 0,
