@@ -148,18 +148,18 @@ namespace DrariLix.WebService
                 shipment.Packages[0].Label = mergedLabel;
 
                 //Guardando en BD
-                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 25))
+                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_99MINUTOS))
                     ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages);
 
                 if (firstLabel && mergedLabel != null && showLabel)
-                    utilShipmentLabel.MostrarEtiqueta(mergedLabel.FileName, mergedLabel.FileBytes, 25);
+                    utilShipmentLabel.MostrarEtiqueta(mergedLabel.FileName, mergedLabel.FileBytes, _ConstSistema.ID_PROVEEDOR_99MINUTOS);
 
                 //Estableciendo resultado
                 mergedLabel.IsSuccessful = listLabels.Count == shipment.Packages.Count;
             }
             else if (shipment.Packages.Exists(p => !string.IsNullOrEmpty(p.TrackingNumber)))
                 //Guardando en BD las guías creadas sin etiqueta
-                ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 25);
+                ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_99MINUTOS);
 
             return mergedLabel;
         }

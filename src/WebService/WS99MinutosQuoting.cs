@@ -85,7 +85,7 @@ namespace DrariLix.WebService
                             }
 
                             service.Carrier.CarrierName = "PROVEEDOR NACIONAL";
-                            service.Carrier.CarrierId = 25;
+                            service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_99MINUTOS;
                             service.PurchasePrice = Convert.ToDecimal(message.cost) *(Convert.ToDecimal(1.16));
                             var porcentajeGanancia = new Decimal(1.20);
                             service.PublicPrice = service.PurchasePrice * porcentajeGanancia;

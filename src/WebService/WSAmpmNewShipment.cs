@@ -165,18 +165,18 @@ namespace DrariLix.WebService
                 shipment.Packages.First().Label = mergedLabel;
 
                 //Guardando en BD
-                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 2))
+                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_AMPM))
                     ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages);
 
                 if (firstLabel && mergedLabel != null && showLabel)
-                    utilShipmentLabel.MostrarEtiqueta(mergedLabel.FileName, mergedLabel.FileBytes, 2);
+                    utilShipmentLabel.MostrarEtiqueta(mergedLabel.FileName, mergedLabel.FileBytes, _ConstSistema.ID_PROVEEDOR_AMPM);
 
                 //Estableciendo resultado
                 mergedLabel.IsSuccessful = listLabels.Count == shipment.Packages.Count;
             }
             else if (shipment.Packages.Exists(p => !string.IsNullOrEmpty(p.TrackingNumber)))
                 //Guardando en BD las guías creadas sin etiqueta
-                ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 2);
+                ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_AMPM);
 
             return mergedLabel;
         }

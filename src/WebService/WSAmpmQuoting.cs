@@ -79,7 +79,7 @@ namespace DrariLix.WebService
                         {
                             service = ctrlService.GetServicioByDescripcion("NACIONAL ECONÓMICO");
                             service.Carrier.CarrierName = "AMPM";
-                            service.Carrier.CarrierId = 2;
+                            service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_AMPM;
                             // Public price is twice the carrier total: a quote total of 150 gives
                             // a public price of 300 and a purchase price of 150.
                             service.PublicPrice = Convert.ToDecimal(quote.total) * 2;

@@ -150,7 +150,7 @@ namespace DrariLix.WebService
                             }
 
                             service.Carrier.CarrierName = "DHL";
-                            service.Carrier.CarrierId = 3;
+                            service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_DHL;
                             service.PublicPrice = responseWithoutAccount.Value.GetQuoteResponse.BkgDetails.QtdShp[i].QtdSInAdCur[indexWhereCurrencyIsMXN].TotalAmount;
                             // The MXN index found in the public response is reused on the contract
                             // response, so both must order their currency rows the same way.

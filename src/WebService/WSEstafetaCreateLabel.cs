@@ -333,7 +333,7 @@ namespace DrariLix.WebService
                     // calls below read this.
                     shipment.Packages[0].Label = label; // Asginación de la imagen de guia combinada para el primer paquete. Este paquete es que el se almacenará en base de datos
                     // Because of ||, the label insert is skipped when the package update fails.
-                    if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 4) ||
+                    if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_ESTAFETA) ||
                         !ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages))
                     {
                         label.Message = "No se ha podido actualizar la información de la guía generada en la base de datos.";
@@ -341,7 +341,7 @@ namespace DrariLix.WebService
 
                     if (labelsCreated && label != null && showLabel)
                     {
-                        utilShipmentLabel.MostrarEtiqueta(label.FileName, label.FileBytes, 4);
+                        utilShipmentLabel.MostrarEtiqueta(label.FileName, label.FileBytes, _ConstSistema.ID_PROVEEDOR_ESTAFETA);
                     };
 
                     // IsSuccessful is set to true even when storing failed. In that case the
@@ -642,7 +642,7 @@ namespace DrariLix.WebService
                     // The first package receives the merged label, and that is what gets stored.
                     shipment.Packages[0].Label = label; // Asginación de la imagen de guia combinada para el primer paquete. Este paquete es que el se almacenará en base de datos
                     // The insert runs only if the update succeeded, because || short-circuits.
-                    if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 4) ||
+                    if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_ESTAFETA) ||
                         !ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages))
                     {
                         label.Message = "No se ha podido actualizar la información de la guía generada en la base de datos.";
@@ -650,7 +650,7 @@ namespace DrariLix.WebService
 
                     if (labelsCreated && label != null && showLabel)
                     {
-                        utilShipmentLabel.MostrarEtiqueta(label.FileName, label.FileBytes, 4);
+                        utilShipmentLabel.MostrarEtiqueta(label.FileName, label.FileBytes, _ConstSistema.ID_PROVEEDOR_ESTAFETA);
                     };
 
                     // Success is reported even after a storage failure. The message above then

@@ -231,13 +231,13 @@ namespace DrariLix.WebService
                 // The merged document replaces the first package's label before both are saved
                 // with carrier id 4.
                 shipment.Packages[0].Label = etiqueta;
-                if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 4) || !ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages))
+                if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_ESTAFETA) || !ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages))
                 {
                     etiqueta.Message = "No se ha podido actualizar la información de la guía generada en la base de datos.";
                 }
                 if (aux && etiqueta != null && showLabel)
                 {
-                    utilShipmentLabel.MostrarEtiqueta(etiqueta.FileName, etiqueta.FileBytes, 4);
+                    utilShipmentLabel.MostrarEtiqueta(etiqueta.FileName, etiqueta.FileBytes, _ConstSistema.ID_PROVEEDOR_ESTAFETA);
                 }
                 // IsSuccessful is set even if saving to the database failed; only Message shows
                 // that.

@@ -135,7 +135,7 @@ namespace DrariLix.WebService
                         plsCotizacion.EstimatedDeliveryDate = String.Format("{0:dd/MM/yyyy} {1:T}", GlobalUtility.AddWorkdays(DateTime.Now, diasRestar), "11:59:00 p.m.");                        
 
                         plsCotizacion.Carrier.CarrierName = "ESTAFETA";
-                        plsCotizacion.Carrier.CarrierId = 4;
+                        plsCotizacion.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_ESTAFETA;
                         // The purchase price is 35% of the total, e.g. cost 200 with 3 packages
                         // gives 600 public and 210 purchase.
                         plsCotizacion.PurchasePrice = Convert.ToDecimal(wsServicio.CostoTotal) * shipment.Packages.Count * new decimal(0.35);

@@ -114,7 +114,7 @@ namespace DrariLix.WebService
                     // Package details and labels are saved guia by guia. The first failed save
                     // stops the loop, clears the label and marks the whole call as failed. Guias
                     // saved before the failure are not rolled back here.
-                    if (!ctrlEnvio.UpdateInfoGuiasDetallePaquetes(guia.Packages, 5) ||
+                    if (!ctrlEnvio.UpdateInfoGuiasDetallePaquetes(guia.Packages, _ConstSistema.ID_PROVEEDOR_FEDEX) ||
                         !ctrlEtiquetaDeLaGuia.InsertEtiquetasDeLaGuia(guia.Packages))
                     {
                         sePudieronSacarGuias = false;
@@ -136,7 +136,7 @@ namespace DrariLix.WebService
                 // effects, so the result matches '&&'.
                 if (mostrarEtiqueta & sePudieronSacarGuias && etiqueta != null)
                 {
-                    utilEtiquetaDeLaGuia.MostrarEtiqueta(etiqueta.FileName, etiqueta.FileBytes, 5);
+                    utilEtiquetaDeLaGuia.MostrarEtiqueta(etiqueta.FileName, etiqueta.FileBytes, _ConstSistema.ID_PROVEEDOR_FEDEX);
                 }
             }
 

@@ -337,7 +337,7 @@ namespace DrariLix.WebService
                     }
 
                     service.Carrier.CarrierName = "FEDEX";
-                    service.Carrier.CarrierId = 5;
+                    service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_FEDEX;
                     service.PurchasePrice = shipmentRateDetail.TotalNetCharge.Amount;
                     // The reply can report pesos as the code NMP, which is stored as the ISO code
                     // MXN so the USD check below and later consumers see a single code.

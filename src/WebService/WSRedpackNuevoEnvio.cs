@@ -304,12 +304,12 @@ namespace DrariLix.WebService
 
                 if (showLabel) // Open the label if there was no exception
                 {
-                    utilEtiquetaDeLaGuia.MostrarEtiqueta(label.FileName, label.FileBytes, 7);
+                    utilEtiquetaDeLaGuia.MostrarEtiqueta(label.FileName, label.FileBytes, _ConstSistema.ID_PROVEEDOR_REDPACK);
                 }
 
                 // A failed database update returns the merged label with IsSuccessful still false,
                 // even though the labels were already generated.
-                if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, 7) || !ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages)) // Save the information on the database
+                if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages, _ConstSistema.ID_PROVEEDOR_REDPACK) || !ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages)) // Save the information on the database
                 {
                     label.Message = "No se ha podido actualizar la información de la guía generada en la base de datos.";
                     return label;
@@ -320,7 +320,7 @@ namespace DrariLix.WebService
             else if (labels.Count > 0) // The groups documented before the failure keep their guides and labels
             {
                 List<Package> documentedPackages = shipment.Packages.Take(contador).ToList();
-                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(documentedPackages, 7))
+                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(documentedPackages, _ConstSistema.ID_PROVEEDOR_REDPACK))
                     ctrlLabel.InsertEtiquetasDeLaGuia(documentedPackages);
             }
 

@@ -121,7 +121,7 @@ namespace DrariLix.WebService
                         #region Fill out the service
 
                         servicioDisponible.Carrier.CarrierName = "REDPACK";
-                        servicioDisponible.Carrier.CarrierId = 7;
+                        servicioDisponible.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_REDPACK;
                         // The same tarifa is used as both purchase price and public price.
                         servicioDisponible.PurchasePrice = Convert.ToDecimal(cotizacion.tarifa);
                         servicioDisponible.Currency = "MXN";

@@ -91,7 +91,7 @@ namespace DrariLix.WebService
 
                 // Labels are inserted only when the package update succeeds, but a failed update
                 // still leaves the result marked successful.
-                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages,29))
+                if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages,_ConstSistema.ID_PROVEEDOR_TRESGUERRAS))
                 {
                     ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages);
                 }
@@ -99,7 +99,7 @@ namespace DrariLix.WebService
                 if ((lblResult != null) && showLabel)
                 {
                     // 29 is the carrier id that is also set on the quoted service.
-                    utilShipmentLabel.MostrarEtiqueta(lblResult.FileName, lblResult.FileBytes,29);
+                    utilShipmentLabel.MostrarEtiqueta(lblResult.FileName, lblResult.FileBytes,_ConstSistema.ID_PROVEEDOR_TRESGUERRAS);
                 }
 
                 lblResult.IsSuccessful = true;

@@ -64,7 +64,7 @@ namespace DrariLix.WebService
 
                 estimatedDelivery = GlobalUtility.AddWorkdays(GlobalUtility.GetServerDateTime(), days);
                 service.Carrier.CarrierName = "TRES GUERRAS";
-                service.Carrier.CarrierId = 29;
+                service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_TRESGUERRAS;
                 // The public price is the carrier total plus a 20% markup, so a total of 1000 is
                 // shown as 1200 and purchased at 1000.
                 service.PublicPrice = System.Convert.ToDecimal(quotingResponse.total) * 1.2M;

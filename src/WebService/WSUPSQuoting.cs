@@ -318,7 +318,7 @@ namespace DrariLix.WebService
                     // GetServicioByDescripcion must return a Service with a non-null Carrier, or
                     // this line throws and the quote is lost through the catch.
                     service.Carrier.CarrierName = "UPS";
-                    service.Carrier.CarrierId = 10;                    
+                    service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_UPS;                    
 
                     decimal exchangeRate = 1;
                     // Currency and delivery date always come from the first rated shipment, even

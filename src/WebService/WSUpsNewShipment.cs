@@ -248,7 +248,7 @@ namespace DrariLix.WebService
 
                         // Label insertion runs only if the package update succeeded. If either
                         // fails, the courier shipment stays created but is reported as failed.
-                        if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages,10) && ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages))
+                        if (ctrlShipment.UpdateInfoGuiasDetallePaquetes(shipment.Packages,_ConstSistema.ID_PROVEEDOR_UPS) && ctrlLabel.InsertEtiquetasDeLaGuia(shipment.Packages))
                         {
                             
                         }
@@ -264,7 +264,7 @@ namespace DrariLix.WebService
                     if ((isSuccessful && lblResult != null) && showLabel)
                     {
                         // 10 is the carrier id used when saving and showing this courier's labels.
-                        utilShipmentLabel.MostrarEtiqueta(lblResult.FileName, lblResult.FileBytes,10);
+                        utilShipmentLabel.MostrarEtiqueta(lblResult.FileName, lblResult.FileBytes,_ConstSistema.ID_PROVEEDOR_UPS);
                     }
 
                     if (isSuccessful)

@@ -332,7 +332,7 @@ namespace DrariLix.WebService.Fedex.Rest
                             service.EstimatedDeliveryDate = string.Format("{0:dd/MM/yyyy hh:mm:ss tt}", GlobalUtility.AddWorkdays(rateReplyDetails.operationalDetail.commitDate, 1));
                         }
                         service.Carrier.CarrierName = "FEDEX";
-                        service.Carrier.CarrierId = 5;
+                        service.Carrier.CarrierId = _ConstSistema.ID_PROVEEDOR_FEDEX;
                         service.PurchasePrice = fedexService.totalNetCharge;
                         // The courier's NMP currency code is reported as MXN. Any other code
                         // passes through unchanged.

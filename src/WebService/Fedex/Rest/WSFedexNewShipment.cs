@@ -83,7 +83,7 @@ namespace DrariLix.WebService.Fedex.Rest
                     // Los envíos ya creados conservan sus guías y etiquetas.
                     for (int posicionPrevia = 0; posicionPrevia < posicionDeLaRemesaActual; posicionPrevia++)
                     {
-                        ctrlShipment.UpdateInfoGuiasDetallePaquetes(conjuntoDeRemesas.Guias[posicionPrevia].Packages, 5);
+                        ctrlShipment.UpdateInfoGuiasDetallePaquetes(conjuntoDeRemesas.Guias[posicionPrevia].Packages, _ConstSistema.ID_PROVEEDOR_FEDEX);
                         ctrlLabel.InsertEtiquetasDeLaGuia(conjuntoDeRemesas.Guias[posicionPrevia].Packages);
                     }
                     break;
@@ -115,7 +115,7 @@ namespace DrariLix.WebService.Fedex.Rest
                     }
 
                     // Actualizar o insertar las etiquetas de las guías con los datos aqui obtenidos
-                    if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(remesa.Packages, 5) || !ctrlLabel.InsertEtiquetasDeLaGuia(remesa.Packages))
+                    if (!ctrlShipment.UpdateInfoGuiasDetallePaquetes(remesa.Packages, _ConstSistema.ID_PROVEEDOR_FEDEX) || !ctrlLabel.InsertEtiquetasDeLaGuia(remesa.Packages))
                     {
                         guiasGeneradasCorrectamente = false;
                         etiquetaCombinada = null;
@@ -133,7 +133,7 @@ namespace DrariLix.WebService.Fedex.Rest
                 if (mostrarEtiqueta & guiasGeneradasCorrectamente && etiquetaCombinada != null)
                 {
                     // The label is shown only after everything has been persisted successfully.
-                    utilEtiquetaDeLaGuia.MostrarEtiqueta(etiquetaCombinada.FileName, etiquetaCombinada.FileBytes, 5);
+                    utilEtiquetaDeLaGuia.MostrarEtiqueta(etiquetaCombinada.FileName, etiquetaCombinada.FileBytes, _ConstSistema.ID_PROVEEDOR_FEDEX);
                 }
             }
 
