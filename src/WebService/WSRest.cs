@@ -30,8 +30,6 @@ namespace DrariLix.WebService
         {
             T objResult = new T();
             OperationResult operationResult = new OperationResult();
-            HttpClient httpClient = null;
-            HttpResponseMessage response = null;
 
             try
             {
@@ -56,7 +54,7 @@ namespace DrariLix.WebService
                 }                
 
                 var uri = new Uri(url);
-                httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 if (useAuthorization)
                 {
                     httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(authorizationScheme, authorizationParameter);
@@ -66,7 +64,7 @@ namespace DrariLix.WebService
 
                 // Blocking on .Result makes this a synchronous call; any network fault ends in the
                 // catch below.
-                response = httpClient.GetAsync(uri).Result;
+                using var response = httpClient.GetAsync(uri).Result;
 
                 operationResult.IsSuccessful = response.IsSuccessStatusCode;
                 // The numeric HTTP status is kept in Id, e.g. 404; in the catch, Id holds the
@@ -95,17 +93,6 @@ namespace DrariLix.WebService
                 operationResult.Id = ex.HResult;
                 operationResult.Message = ex.Message;
             }
-            finally
-            {
-                if (response != null)
-                {
-                    response.Dispose();
-                }
-                if (httpClient != null)
-                {
-                    httpClient.Dispose();
-                }
-            }
             // Callers must check Key.IsSuccessful; Value is a default instance whenever the call
             // failed.
             return new KeyValuePair<OperationResult, T>(operationResult, objResult);
@@ -132,12 +119,11 @@ namespace DrariLix.WebService
             T objResult = new T();
             E objResultError = new E();
             OperationResult operationResult = new OperationResult();
-            HttpClient httpClient = null;
             HttpResponseMessage response = null;
             try
             {
                 var uri = new Uri(baseUrl + action);
-                httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 // 250 seconds, well above HttpClient's 100-second default.
                 httpClient.Timeout = new TimeSpan(0, 0, 250);
                 if (isBasicAuthentication)
@@ -169,7 +155,6 @@ namespace DrariLix.WebService
 
                 var stringContent = new StringContent(stringBody, System.Text.Encoding.UTF8, CONTENT_TYPE);
 
-                response = null;
                 // The same body goes out as PUT when putMethod is true, otherwise POST.
                 if (putMethod)
                 {
@@ -235,14 +220,7 @@ namespace DrariLix.WebService
             }
             finally
             {
-                if (response != null)
-                {
-                    response.Dispose();
-                }
-                if (httpClient != null)
-                {
-                    httpClient.Dispose();
-                }
+                response?.Dispose();
             }
             return new KeyValuePair<OperationResult, T>(operationResult, objResult);
         }
