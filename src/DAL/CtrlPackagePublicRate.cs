@@ -121,7 +121,6 @@ namespace DrariLix.DAL
                 }
                 reader.Close();
             }
-            catch (Exception) { throw; }
             finally
             {
                 cmd.Connection.Close();

@@ -110,10 +110,6 @@ namespace DrariLix.DAL
 					}
 				}
 			}
-			catch (Exception)
-			{
-				throw;
-			}
 			finally
 			{
 				mySqlCommand.Connection.Close();

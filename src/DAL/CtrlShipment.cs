@@ -153,10 +153,6 @@ namespace DrariLix.DAL
                     return shipments;
                 }
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally { command.Connection.Close(); }
         }
         /// <summary>
