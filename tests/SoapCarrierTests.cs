@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using DrariLix.DAL;
 using DrariLix.Models;
 using DrariLix.WebService;
 using Xunit;
@@ -59,6 +61,24 @@ namespace DrariLix.Tests
             Assert.False(result.IsSuccessful);
             Assert.Contains("Sin cobertura", result.Message);
             Assert.Contains(Unserved, result.Message);
+        }
+
+        [Fact]
+        public void RedpackReleasesThePrepaidNumbersOfTheGroupsAfterARefusal()
+        {
+            App.Start();
+            Func<int> free = () => new CtrlPrepaidInventory().GetPrepaidInventories().Count(p => !p.IsUsed);
+            // over 40 kg in all, so each package is a group of its own; the carrier refuses the 80 kg one
+            Shipment shipment = NewShipment("06600");
+            shipment.Packages[0].Service.ServiceId = 13;
+            foreach (decimal weight in new[] { 80m, 2m })
+                shipment.Packages.Add(new Package { Weight = weight, Length = 30, Width = 20, Height = 10, Content = "DOCUMENTOS", Service = shipment.Packages[0].Service });
+            int before = free();
+            Label label = new WSRedpackNuevoEnvio().NewShipment(shipment, "REF-RP", false);
+            Assert.False(label.IsSuccessful);
+            Assert.Contains("Peso inválido", label.Message);
+            Assert.False(string.IsNullOrEmpty(shipment.Packages[0].TrackingNumber));
+            Assert.Equal(before - 1, free());
         }
 
         [Fact]

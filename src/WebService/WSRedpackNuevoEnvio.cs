@@ -126,9 +126,11 @@ namespace DrariLix.WebService
             // contador indexes shipment.Packages across all groups, because one group may hold
             // every package in multipieza mode.
             int contador = 0;
+            int gruposEnviados = 0;
             bool isSuccessful = false;
             foreach (RedpackTempClass redpack in redpackTempClasses)
             {
+                gruposEnviados++;
                 #region Use the GuiaParaNuevoEnvio and DocumentacionWS methods
 
                 RedpackRef.Guia guia = new RedpackRef.Guia();
@@ -231,9 +233,12 @@ namespace DrariLix.WebService
                 }
                 catch (Exception e)
                 {
-                    // On an exception only the message is kept; respuesta stays null, so neither
-                    // branch below runs and the loop goes on to the next group.
+                    // An exception ends the loop as an error answer does: the group's prepaid
+                    // number is released and no later group is sent.
                     label.Message = e.Message;
+                    isSuccessful = false;
+                    ctrlPrepaidInventory.SetIsUsedByTrackingNumber(redpack.PrepaidInventory.TrackingNumber, false);
+                    break;
                 }
                 #endregion
 
@@ -292,8 +297,18 @@ namespace DrariLix.WebService
 
             #region Merge labels
 
-            // isSuccessful reflects only the last group processed, and labels from every group
-            // that succeeded are merged into one file.
+            // An exception or an error answer ends the loop with isSuccessful false; the groups
+            // after it were not sent, and their prepaid numbers are released.
+            if (!isSuccessful)
+            {
+                foreach (RedpackTempClass redpack in redpackTempClasses.Skip(gruposEnviados))
+                {
+                    ctrlPrepaidInventory.SetIsUsedByTrackingNumber(redpack.PrepaidInventory.TrackingNumber, false);
+                }
+            }
+
+            // isSuccessful reflects the last group processed, and labels from every group that
+            // succeeded are merged into one file.
             if (isSuccessful && labels.Count > 0)
             {
                 label = utilEtiquetaDeLaGuia.ObtenerEtiquetaCombinada(labels, labels[0].TrackingNumber, labels[0].ShipmentId, labelOutputFormat);
