@@ -81,9 +81,12 @@ namespace DrariLix.Tests
         }
 
         [Fact]
-        public void NinetyNineMinutosQuotesNothingOverItsWeightLimit()
+        public void NinetyNineMinutosQuotesNothingOverItsWeightLimitAndMakesNoGuide()
         {
             Assert.Empty(new WS99MinutosQuoting().GetAvailableServices(NewShipment(13, 30)));
+            Label label = new WS99MinutosNewShipment().NewShipment(NewShipment(13, 30), "REF", false);
+            Assert.False(label.IsSuccessful);
+            Assert.Contains("no está disponible", label.Message);
         }
 
         [Fact]

@@ -56,6 +56,12 @@ namespace DrariLix.WebService
                     }
                 };
                 var serviceSelected = wS99MinutosQuoting.GetAvailableServices(shipmentQuoting).SingleOrDefault(s => s.ServiceId == shipment.Packages.ElementAt(i).Service.ServiceId);
+                // A package whose service is not quoted gets no guide, and the result says so.
+                if (serviceSelected == null)
+                {
+                    mergedLabel.Message += string.Format("El servicio no está disponible para el paquete {0}.\n", i + 1);
+                    continue;
+                }
 
                 _99MinutosOrderRequest _99MinutosOrderRequest = new _99MinutosOrderRequest()
                 {
