@@ -386,6 +386,11 @@ namespace DrariLix.WebService
 
                 //Se busca la información del CFDI original relacionado con el complemento de pago.
                 Facturama.Models.Response.Cfdi cfdiRelacionado = GetCfdiResponseById(bill.ExternalCfdiId);
+                if (cfdiRelacionado == null)
+                {
+                    result.Message = "No se pudo obtener el CFDI relacionado con el complemento de pago.";
+                    return new KeyValuePair<OperationResult, Facturama.Models.Response.Cfdi>(result, cfdiResponse);
+                }
 
                 p.RelatedDocuments = new List<RelatedDocument>();
 
@@ -450,12 +455,15 @@ namespace DrariLix.WebService
 
                 if (showPdf)
                 {
-                    // The PDF is requested before the XML, so index 0 is the PDF whenever that
-                    // download succeeded.
-                    List<FacturamaGetInvoiceResponse> wsFacturaMaInvoices =  GetCfdiFiles(cfdiResponse.Id);
+                    // The PDF is the entry whose ContentType is "pdf"; if its download failed,
+                    // nothing is shown and the invoice goes on to the mailing.
+                    FacturamaGetInvoiceResponse wsFacturaMaPdf = GetCfdiFiles(cfdiResponse.Id).FirstOrDefault(f => f.ContentType == "pdf");
 
-                    byte[] pdfByteArray = Convert.FromBase64String(wsFacturaMaInvoices[0].Content);
-                    new UtilShipmentLabel().MostrarEtiqueta(string.Format("{0}.pdf", cfdiResponse.Id), pdfByteArray);
+                    if (wsFacturaMaPdf != null)
+                    {
+                        byte[] pdfByteArray = Convert.FromBase64String(wsFacturaMaPdf.Content);
+                        new UtilShipmentLabel().MostrarEtiqueta(string.Format("{0}.pdf", cfdiResponse.Id), pdfByteArray);
+                    }
                 }
 
                 // The taxpayer copy is sent only if the first mailing succeeds; a mailing failure
@@ -585,7 +593,7 @@ namespace DrariLix.WebService
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_PRODUCTION_USER", "FACTURAMA_PASSWORD"))));
 
                 // Only a successful, non-null response is added, so a failed PDF download shifts
-                // the XML to index 0.
+                // the XML to index 0; each entry's ContentType tells which file it is.
                 if (jsonPdfResponse.Key != null && jsonPdfResponse.Value != null && jsonPdfResponse.Key.IsSuccessful)
                 {
                     invoices.Add(jsonPdfResponse.Value);
@@ -594,7 +602,7 @@ namespace DrariLix.WebService
                 var xmlPdfResponse = rest.GET<FacturamaGetInvoiceResponse>(Properties.Settings.Default.Facturama_Url, (urlXml + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_PRODUCTION_USER", "FACTURAMA_PASSWORD"))));
 
-                if (jsonPdfResponse.Key != null && jsonPdfResponse.Value != null && jsonPdfResponse.Key.IsSuccessful)
+                if (xmlPdfResponse.Key != null && xmlPdfResponse.Value != null && xmlPdfResponse.Key.IsSuccessful)
                 {
                     invoices.Add(xmlPdfResponse.Value);
                 }
@@ -613,7 +621,7 @@ namespace DrariLix.WebService
                 var xmlPdfResponse = rest.GET<FacturamaGetInvoiceResponse>(Properties.Settings.Default.FacturamaSandbox_Url, (urlXml + cfdiInternalId), new Dictionary<string, string>(), true, authorization,
                     System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(string.Format("{0}:{1}", "FACTURAMA_SANDBOX_USER", "FACTURAMA_PASSWORD"))));
 
-                if (jsonPdfResponse.Key != null && jsonPdfResponse.Value != null && jsonPdfResponse.Key.IsSuccessful)
+                if (xmlPdfResponse.Key != null && xmlPdfResponse.Value != null && xmlPdfResponse.Key.IsSuccessful)
                 {
                     invoices.Add(xmlPdfResponse.Value);
                 }
