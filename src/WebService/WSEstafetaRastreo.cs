@@ -212,9 +212,9 @@ namespace DrariLix.WebService
 
             if (infoRastreoProveedor != null && infoRastreoProveedor.history != null && infoRastreoProveedor.history.Count() > 0)
             {
-                // Default estimate of six working days after shipping, used if the quote lookup
-                // below fails.
-                DateTime date = GlobalUtility.AddWorkdays(shipment.ShipmentDate, 6);
+                // Default estimate of six working days, used if the quote lookup below fails. It is
+                // counted from today, as the quote is, so that the count below is the transit time.
+                DateTime date = GlobalUtility.AddWorkdays(DateTime.Now, 6);
 
                 int totalWorkdaysExpected;
                 try
@@ -242,8 +242,8 @@ namespace DrariLix.WebService
                 {
                     Console.Write(ex.Message);
                 }
-                // Working days from now to the estimate, which are then re-added to the ship date.
-                // A past estimate changes the count, so the result is not the estimate itself.
+                // Working days from now to the estimate (the transit time, as both the quote and
+                // the default are counted from today), which are then re-added to the ship date.
                 totalWorkdaysExpected = GlobalUtility.GetNumberOfWorkingDays(DateTime.Now, date);
 
                 package.EstimatedDeliveryDate = GlobalUtility.AddWorkdays(shipment.ShipmentDate, totalWorkdaysExpected);
