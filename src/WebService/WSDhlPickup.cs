@@ -115,11 +115,9 @@ namespace DrariLix.WebService
             request.ShipmentDetails.WeightUnit = "K";
             request.ShipmentDetails.DoorTo = "DD";
             request.ShipmentDetails.DimensionUnit = "C";
-            // Piece weight and all three piece dimensions are filled with the total weight value.
+            // Piece weight is filled with the total weight value; a pickup holds no piece
+            // dimensions, so none are sent.
             request.ShipmentDetails.Pieces.Weight = pickup.TotalWeight.ToString();
-            request.ShipmentDetails.Pieces.Width = pickup.TotalWeight.ToString();
-            request.ShipmentDetails.Pieces.Height = pickup.TotalWeight.ToString();
-            request.ShipmentDetails.Pieces.Depth = pickup.TotalWeight.ToString();
 
             return request;
         }
