@@ -706,8 +706,8 @@ CREATE TABLE shipmentsofbills (
   KEY ix_sob_shipment (ShipmentId)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
--- MethodOfPayment is read with GetInt32 (MethodOfPaymentType); CtrlInvoice writes the
--- payment-form text into it (see the report: that INSERT/UPDATE cannot store text here).
+-- MethodOfPayment is read with GetInt32 (MethodOfPaymentType); CtrlInvoice writes back the
+-- number of the payment-form text that its readers show.
 CREATE TABLE invoices (
   InvoiceId       BIGINT        NOT NULL AUTO_INCREMENT,
   SubaccountId    BIGINT        NOT NULL DEFAULT 0,

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using MySql.Data.MySqlClient;
 using System.Data.Common;
@@ -31,10 +32,9 @@ namespace DrariLix.DAL
             mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@Currency", factura.Currency);
-            // PaymentForm is bound as stored on the model, while the readers turn column 8 into a
-            // Spanish string through GetSpanishStringOfMethodOfPayment, so the value written and
-            // the value read back need not have the same form.
-            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", factura.Payment.PaymentForm);
+            // The readers turn column 8 into a Spanish string through
+            // GetSpanishStringOfMethodOfPayment, so PaymentForm is turned back into that number.
+            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", (int)Enum.GetValues(typeof(Models.MethodOfPaymentType)).Cast<Models.MethodOfPaymentType>().FirstOrDefault(m => Models.MethodOfPayment.GetSpanishStringOfMethodOfPayment(m) == factura.Payment.PaymentForm));
             mySqlCommand.Parameters.AddWithValue("@InvoiceType", factura.InvoiceType);
             mySqlCommand.Parameters.AddWithValue("@IsInDispute", factura.IsInDispute);
             mySqlCommand.Parameters.AddWithValue("@Notes", factura.Notes);
@@ -84,7 +84,7 @@ namespace DrariLix.DAL
             mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@Currency", factura.Currency);
-            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", factura.Payment.PaymentForm);
+            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", (int)Enum.GetValues(typeof(Models.MethodOfPaymentType)).Cast<Models.MethodOfPaymentType>().FirstOrDefault(m => Models.MethodOfPayment.GetSpanishStringOfMethodOfPayment(m) == factura.Payment.PaymentForm));
             mySqlCommand.Parameters.AddWithValue("@InvoiceType", factura.InvoiceType);
             mySqlCommand.Parameters.AddWithValue("@IsInDispute", factura.IsInDispute);
             mySqlCommand.Parameters.AddWithValue("@Notes", factura.Notes);
