@@ -16,12 +16,13 @@ namespace DrariLix.DAL
 
             MyComand.Parameters.AddWithValue("@ShipmentId", payment.ShipmentId);
             MyComand.Parameters.AddWithValue("@CreditCardBrand", payment.CreditCard.CreditCardBrand);
-            MyComand.Parameters.AddWithValue("@CreditCardNumber", payment.CreditCard.CreditCardNumber);
+            // Only the card number's last four digits are stored, and never the security code.
+            MyComand.Parameters.AddWithValue("@CreditCardNumber", payment.CreditCard.CreditCardNumber?.Substring(Math.Max(0, payment.CreditCard.CreditCardNumber.Length - 4)));
             MyComand.Parameters.AddWithValue("@CustomerNameOnCreditCard", payment.CreditCard.CustomerNameOnCreditCard);
             MyComand.Parameters.AddWithValue("@ExpirationMonth", payment.CreditCard.ExpirationMonth);
             MyComand.Parameters.AddWithValue("@ExpirationYear", payment.CreditCard.ExpirationYear);
             MyComand.Parameters.AddWithValue("@Token", payment.CreditCard.Token);
-            MyComand.Parameters.AddWithValue("@ValidationCode", payment.CreditCard.ValidationCode);
+            MyComand.Parameters.AddWithValue("@ValidationCode", string.Empty);
             MyComand.Connection = CtrlBase.GetConnection();
             try
             {
@@ -44,12 +45,13 @@ namespace DrariLix.DAL
             MyComand.Parameters.AddWithValue("@CreditCardPaymentId", payment.PaymentId);
             MyComand.Parameters.AddWithValue("@ShipmentId", payment.ShipmentId);
             MyComand.Parameters.AddWithValue("@CreditCardBrand", payment.CreditCard.CreditCardBrand);
-            MyComand.Parameters.AddWithValue("@CreditCardNumber", payment.CreditCard.CreditCardNumber);
+            // Only the card number's last four digits are stored, and never the security code.
+            MyComand.Parameters.AddWithValue("@CreditCardNumber", payment.CreditCard.CreditCardNumber?.Substring(Math.Max(0, payment.CreditCard.CreditCardNumber.Length - 4)));
             MyComand.Parameters.AddWithValue("@CustomerNameOnCreditCard", payment.CreditCard.CustomerNameOnCreditCard);
             MyComand.Parameters.AddWithValue("@ExpirationMonth", payment.CreditCard.ExpirationMonth);
             MyComand.Parameters.AddWithValue("@ExpirationYear", payment.CreditCard.ExpirationYear);
             MyComand.Parameters.AddWithValue("@Token", payment.CreditCard.Token);
-            MyComand.Parameters.AddWithValue("@ValidationCode", payment.CreditCard.ValidationCode);
+            MyComand.Parameters.AddWithValue("@ValidationCode", string.Empty);
             MyComand.Connection = CtrlBase.GetConnection();
             try
             {
