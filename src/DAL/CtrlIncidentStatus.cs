@@ -7,7 +7,7 @@ namespace DrariLix.DAL
 {
     /// <summary>
     /// Data access for the incident status catalogue. Failures are swallowed and show up only as
-    /// false or as empty results.
+    /// false or as empty results, except in the catalogue list, which passes them on.
     /// </summary>
     public class CtrlIncidentStatus
     {
@@ -93,9 +93,6 @@ namespace DrariLix.DAL
 
                     lista.Add(nuevoObeto);
                 }
-            }
-            catch (Exception)
-            {
             }
             finally
             {

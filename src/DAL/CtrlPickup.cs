@@ -173,8 +173,8 @@ namespace DrariLix.DAL
                         // example, 0 plus 09:30 gives 09:30.
                         temp.StartTime += reader.GetTimeSpan(5);
                         temp.EndTime += reader.GetTimeSpan(6);
-                        // A NULL in any text column makes GetString throw. Reading stops at that
-                        // row, and only the pickups read before it are returned.
+                        // A NULL in any text column makes GetString throw, and the error goes on
+                        // to the caller.
                         temp.Notes = reader.GetString(7);
                         temp.AssignedUser.UserName = reader.GetString(8);
                         temp.ActualPickupTime += reader.GetTimeSpan(9);
@@ -184,9 +184,6 @@ namespace DrariLix.DAL
                         recoleccionesList.Add(temp);
                     }
                 }
-            }
-            catch (System.Exception)
-            {
             }
             finally
             {
@@ -260,9 +257,6 @@ namespace DrariLix.DAL
                     }
                 }
             }
-            catch (System.Exception)
-            {
-            }
             finally
             {
                 comando.Connection.Close();
@@ -276,8 +270,8 @@ namespace DrariLix.DAL
         #region Get Pick Ups By Id
 
         /// <summary>
-        /// Never returns null. A missing id or a failed query yields a new Pickup with default
-        /// values, so a PickupId of 0 signals that nothing was found.
+        /// Never returns null. A missing id yields a new Pickup with default values, so a PickupId
+        /// of 0 signals that nothing was found; a failed query goes on to the caller.
         /// </summary>
         public Pickup GetRecoleccionById(int idRecoleccion)
         {
@@ -307,9 +301,6 @@ namespace DrariLix.DAL
                         temp.Status = reader.GetInt32(11);
                     }
                 }
-            }
-            catch (System.Exception)
-            {
             }
             finally
             {

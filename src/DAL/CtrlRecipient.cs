@@ -12,8 +12,7 @@ namespace DrariLix.DAL
     public class CtrlRecipient
     {
         /// <summary>
-        /// Returns a new, empty Contact when no row matches or when any error occurs. The caller
-        /// cannot tell these cases apart from the result alone.
+        /// Returns a new, empty Contact when no row matches; any error goes on to the caller.
         /// </summary>
         public Models.Contact GetRecipientByRecipientId(long recipientId)
         {
@@ -42,8 +41,7 @@ namespace DrariLix.DAL
                         contact.ContactName = readerRecipient.GetString(1);
                         contact.Company = readerRecipient.GetString(2);
                         contact.StreetLine1 = readerRecipient.GetString(3);
-                        // GetString throws on a NULL column. That exception lands in the catch
-                        // below, leaving the contact partly filled.
+                        // GetString throws on a NULL column, and the error goes on to the caller.
                         contact.StreetLine2 = readerRecipient.GetString(4);
                         contact.ZipCode = readerRecipient.GetString(5);
                         contact.City = readerRecipient.GetString(6);
@@ -61,9 +59,6 @@ namespace DrariLix.DAL
                         contact.Enabled = readerRecipient.GetBoolean(17);
                     }
                 }
-            }
-            catch (Exception)
-            {
             }
             finally
             {

@@ -226,9 +226,6 @@ namespace DrariLix.DAL
 					}
 				}
 			}
-			catch (Exception)
-			{
-			}
 			finally
 			{
 				mySqlCommand.Connection.Close();
