@@ -148,10 +148,19 @@ namespace DrariLix.Tests
         }
 
         [Fact]
-        public void FacturamaFindsNoUnknownCfdi()
+        public void FacturamaFindsNoUnknownCfdiAndMakesNoPaymentComplementForIt()
         {
             Assert.Null(new WSFacturama().GetCfdiResponseById("NO-EXISTE"));
             Assert.Empty(new WSFacturama().GetCfdiFiles("NO-EXISTE"));
+
+            var bill = new Bill { TaxpayerId = "XAXX010101000", TaxpayerName = "PUBLICO EN GENERAL", ExternalCfdiId = "NO-EXISTE", BillType = _ConstSistema.STR_COMPLEMENTO_DE_PAGO, CfdiType = "P", CfdiUse = _ConstSistema.STR_GASTOS_EN_GENERAL, DateOfIssue = DateTime.Now, Notes = "" };
+            bill.OriginalAmountBilled.TotalAmount.Currency = "MXN";
+            bill.OriginalAmountBilled.PaymentMethod = _ConstSistema.STR_PAGO_EN_PARCIALIDADES;
+            bill.OriginalAmountBilled.PaymentForm = _ConstSistema.STR_POR_DEFINIR;
+            bill.OriginalAmountBilled.PaidAmount.Amount = 100;
+            var cfdi = new WSFacturama().CreateCfdi(bill, Guid.NewGuid().ToString(), "cliente@correo.example", "64000", _ConstSistema.STR_SIN_OBLIGACIONES, new List<Service>(), false);
+            Assert.False(cfdi.Key.IsSuccessful);
+            Assert.Contains("CFDI relacionado", cfdi.Key.Message);
         }
 
         [Fact]
