@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using MySql.Data.MySqlClient;
 using System.Data.Common;
@@ -32,9 +31,9 @@ namespace DrariLix.DAL
             mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@Currency", factura.Currency);
-            // The readers turn column 8 into a Spanish string through
-            // GetSpanishStringOfMethodOfPayment, so PaymentForm is turned back into that number.
-            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", (int)Enum.GetValues(typeof(Models.MethodOfPaymentType)).Cast<Models.MethodOfPaymentType>().FirstOrDefault(m => Models.MethodOfPayment.GetSpanishStringOfMethodOfPayment(m) == factura.Payment.PaymentForm));
+            // The readers turn column 8 into a Spanish string, so PaymentForm is turned back into
+            // that number.
+            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", Models.MethodOfPayment.GetMethodOfPaymentOfSpanishString(factura.Payment.PaymentForm));
             mySqlCommand.Parameters.AddWithValue("@InvoiceType", factura.InvoiceType);
             mySqlCommand.Parameters.AddWithValue("@IsInDispute", factura.IsInDispute);
             mySqlCommand.Parameters.AddWithValue("@Notes", factura.Notes);
@@ -84,7 +83,7 @@ namespace DrariLix.DAL
             mySqlCommand.Parameters.AddWithValue("@TotalAmount", factura.Payment.TotalAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@PaidAmount", factura.Payment.PaidAmount.Amount);
             mySqlCommand.Parameters.AddWithValue("@Currency", factura.Currency);
-            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", (int)Enum.GetValues(typeof(Models.MethodOfPaymentType)).Cast<Models.MethodOfPaymentType>().FirstOrDefault(m => Models.MethodOfPayment.GetSpanishStringOfMethodOfPayment(m) == factura.Payment.PaymentForm));
+            mySqlCommand.Parameters.AddWithValue("@MethodOfPayment", Models.MethodOfPayment.GetMethodOfPaymentOfSpanishString(factura.Payment.PaymentForm));
             mySqlCommand.Parameters.AddWithValue("@InvoiceType", factura.InvoiceType);
             mySqlCommand.Parameters.AddWithValue("@IsInDispute", factura.IsInDispute);
             mySqlCommand.Parameters.AddWithValue("@Notes", factura.Notes);

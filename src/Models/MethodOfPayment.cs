@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace DrariLix.Models
 {
@@ -18,6 +19,12 @@ namespace DrariLix.Models
             if (mpt == (int)MethodOfPaymentType.POR_DEFINIR)
                 return "POR DEFINIR";
             return sMethodOfPayment;
+        }
+
+        // The number whose Spanish string is the given text; an unknown text gives the first type.
+        public static int GetMethodOfPaymentOfSpanishString(String sMethodOfPayment)
+        {
+            return (int)Enum.GetValues(typeof(MethodOfPaymentType)).Cast<MethodOfPaymentType>().FirstOrDefault(m => GetSpanishStringOfMethodOfPayment(m) == sMethodOfPayment);
         }
     }
 }
