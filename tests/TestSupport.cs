@@ -96,7 +96,11 @@ namespace DrariLix.Tests
             var seen = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> forms;
+                // a job's worker may open or close a form while this looks: the next tick looks again
+                try { forms = Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) { return; }
+                foreach (Form form in forms)
                 {
                     if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
                     if (form.GetType().Name.Contains("MessageBox"))
