@@ -32,9 +32,15 @@ namespace DrariLix.Tests
             }
             // what the forms await or their workers report comes back to this thread's windows, as it
             // comes back to the program's window thread
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new FormContext(main));
+            UseFormContext();
             FrmMain.loggedUser = new CtrlUser().AutenticarUsuario(userName, new User { Password = password }.Password);
             return main;
+        }
+
+        // Mono puts its own context back on each new control; a job runs under this one again
+        public static void UseFormContext()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new FormContext(main));
         }
 
         class FormContext : System.Threading.SynchronizationContext
@@ -43,7 +49,17 @@ namespace DrariLix.Tests
 
             public FormContext(Control window) { this.window = window; }
 
-            public override void Post(System.Threading.SendOrPostCallback d, object state) { window.BeginInvoke(d, state); }
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                // Mono's HttpWebRequest resumes its own awaits on the caller's context, so a carrier call
+                // that this thread makes and waits on would wait for itself: those resume on the pool
+                object runner = state is Delegate ? ((Delegate)state).Target : null;
+                FieldInfo machine = runner == null ? null : runner.GetType().GetField("m_stateMachine", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (machine != null && machine.GetValue(runner).GetType().DeclaringType == typeof(System.Net.HttpWebRequest))
+                    System.Threading.ThreadPool.QueueUserWorkItem(_ => d(state));
+                else
+                    window.BeginInvoke(d, state);
+            }
 
             public override void Send(System.Threading.SendOrPostCallback d, object state) { window.Invoke(d, state); }
 
@@ -117,6 +133,7 @@ namespace DrariLix.Tests
                 }
             };
             timer.Start();
+            if (System.Threading.SynchronizationContext.Current is WindowsFormsSynchronizationContext) App.UseFormContext();
             try { job(); Application.DoEvents(); }
             finally { timer.Stop(); timer.Dispose(); }
             return Shown;
