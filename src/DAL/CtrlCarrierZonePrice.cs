@@ -13,8 +13,8 @@ namespace DrariLix.DAL
     {
         /// <summary>
         /// Returns the cheapest row whose weight and volumetric weight limits both cover the
-        /// package at the exact distance. When no row matches or the query fails, an empty
-        /// CarrierZonePrice with default field values comes back, never null.
+        /// package at the exact distance. When no row matches, an empty CarrierZonePrice with
+        /// default field values comes back, never null; a failed query goes on to the caller.
         /// </summary>
         public CarrierZonePrice GetCarrierZonePrice(Carrier carrier, int distance, Package package)
         {
@@ -44,9 +44,6 @@ namespace DrariLix.DAL
                     carrierZonePrice.MaxWeight = dr.GetDecimal(6);
                     carrierZonePrice.MaxVolumetricWeight = dr.GetDecimal(7);
                 }
-            }
-            catch (Exception)
-            {
             }
             finally
             {

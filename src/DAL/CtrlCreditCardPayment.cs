@@ -91,7 +91,6 @@ namespace DrariLix.DAL
                     CreditCardPaymentList.Add(p);
                 }
             }
-            catch (Exception) { }
             finally
             {
                 MyComand.Connection.Close();

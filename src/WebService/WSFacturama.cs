@@ -252,6 +252,8 @@ namespace DrariLix.WebService
                 {
                     facturama.Clients.Remove(client.Id);
                 }
+                result.IsSuccessful = true;
+                result.Message = "Los clientes han sido eliminados exitosamente.";
             }
             catch (Exception ex)
             {
